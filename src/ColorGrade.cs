@@ -25,7 +25,7 @@ namespace VELNELIN.CommonLib
         {
             get
             {
-                return mMaxLevel;
+                return mSetMaxLevel;
             }
         }
 

@@ -764,7 +764,7 @@ namespace VELNELIN.CommonLib
         public bool PointToLine(double x1, double y1, double x2, double y2, out double k, out double b)
         {
             k = (y2 - y1) / (x2 - x1);
-            b = x1 * k - y1;
+            b = y1 - x1 * k;
             return true;
         }
 
@@ -777,7 +777,7 @@ namespace VELNELIN.CommonLib
             double BK, BB;
             PointToLine(Bx1, By1, Bx2, By2, out BK, out BB);
 
-            double tmp = (BK - AK) / (1 - (AK * BK));
+            double tmp = (BK - AK) / (1 + (AK * BK));
             Angle = Math.Atan(tmp);
             return true;
         }
