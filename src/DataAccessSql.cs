@@ -14,6 +14,19 @@ namespace VELNELIN.CommonLib
         protected string dbConnection;
 
         /// <summary>
+        /// 按数据库类型创建操作对象："MySQL"为MySQLDBOperator，其他类型为SqlDBOperator（SQL Server）。
+        /// </summary>
+        /// <param name="DBType">数据库类型</param>
+        /// <param name="strConnection">连接字符串</param>
+        /// <returns>数据库操作对象</returns>
+        public static DataAccessSql CreateDataAccess(string DBType, string strConnection)
+        {
+            if (DBType == "MySQL")
+                return new MySQLDBOperator(strConnection);
+            return new SqlDBOperator(strConnection);
+        }
+
+        /// <summary>
         /// 数据库连接对象
         /// </summary>
         public abstract IDbConnection Connection { get; }
