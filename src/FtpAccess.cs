@@ -61,7 +61,7 @@ namespace VELNELIN.CommonLib
                 ftpWebRequest.Credentials = new NetworkCredential(mFtpUserID, mFtpPassword);
                 FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
                 
-                if (ftpWebResponse.StatusCode != FtpStatusCode.FileActionOK)
+                if (ftpWebResponse.StatusCode != FtpStatusCode.PathnameCreated)
                     Status = ResStatus.OpFailed;
                 
                 ftpWebResponse.Close();
@@ -205,7 +205,7 @@ namespace VELNELIN.CommonLib
                 FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
                 StreamReader FileList = new StreamReader(ftpWebResponse.GetResponseStream(), System.Text.Encoding.Default);
 
-                if (ftpWebResponse.StatusCode != FtpStatusCode.FileActionOK)
+                if ((ftpWebResponse.StatusCode != FtpStatusCode.OpeningData) && (ftpWebResponse.StatusCode != FtpStatusCode.DataAlreadyOpen))
                     Status = ResStatus.OpFailed;
                
                 while (true)
@@ -319,7 +319,7 @@ namespace VELNELIN.CommonLib
                 FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
                 length = ftpWebResponse.ContentLength;
 
-                if (ftpWebResponse.StatusCode != FtpStatusCode.FileActionOK)
+                if (ftpWebResponse.StatusCode != FtpStatusCode.FileStatus)
                     Status = ResStatus.OpFailed;
               
                 ftpWebResponse.Close();
@@ -437,7 +437,7 @@ namespace VELNELIN.CommonLib
 
                 FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
 
-                if (ftpWebResponse.StatusCode != FtpStatusCode.FileActionOK)
+                if ((ftpWebResponse.StatusCode != FtpStatusCode.OpeningData) && (ftpWebResponse.StatusCode != FtpStatusCode.DataAlreadyOpen))
                 {
                     Status = ResStatus.OpFailed;
                 }
@@ -487,7 +487,7 @@ namespace VELNELIN.CommonLib
                 ftpWebRequest.Method = WebRequestMethods.Ftp.ListDirectoryDetails;
 
                 FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
-                if (ftpWebResponse.StatusCode != FtpStatusCode.FileActionOK)
+                if ((ftpWebResponse.StatusCode != FtpStatusCode.OpeningData) && (ftpWebResponse.StatusCode != FtpStatusCode.DataAlreadyOpen))
                 {
                     Status = ResStatus.OpFailed;
                 }

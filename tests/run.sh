@@ -4,7 +4,7 @@ set -eu
 cd "$(dirname "$0")/.."
 
 need=()
-for pkg in mono-complete xvfb xauth libgdiplus mariadb-server; do
+for pkg in mono-complete xvfb xauth libgdiplus mariadb-server python3-pyftpdlib pure-ftpd; do
     dpkg -s "$pkg" >/dev/null 2>&1 || need+=("$pkg")
 done
 if [ ${#need[@]} -gt 0 ]; then
@@ -36,6 +36,33 @@ for _ in $(seq 60); do
 done
 mariadb --socket="$work/mysqld.sock" -e \
     "ALTER USER 'root'@'localhost' IDENTIFIED VIA mysql_native_password USING PASSWORD('')"
+
+# Waits until something listens on 127.0.0.1:$1.
+wait_port() {
+    for _ in $(seq 60); do
+        (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null && return 0
+        sleep 0.5
+    done
+    echo "nothing listens on port $1" >&2
+    return 1
+}
+
+# FTP: pyftpdlib for the FtpAccess tests, and pure-ftpd for GetFileSize, since Mono sends SIZE
+# in ASCII mode and pyftpdlib refuses SIZE there.
+export VELNELIN_FTP_USER=velnelin VELNELIN_FTP_PASSWORD=ftp-test-pw
+export VELNELIN_FTP_PORT=2121 VELNELIN_FTP_SIZE_PORT=2122
+mkdir -p "$work/ftp" "$work/ftp-size"
+chown nobody:nogroup "$work/ftp-size"
+/usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p "$VELNELIN_FTP_PORT" -w -d "$work/ftp" \
+    -u "$VELNELIN_FTP_USER" -P "$VELNELIN_FTP_PASSWORD" >"$work/pyftpdlib.log" 2>&1 &
+pids+=($!)
+printf '%s\n%s\n' "$VELNELIN_FTP_PASSWORD" "$VELNELIN_FTP_PASSWORD" | pure-pw useradd "$VELNELIN_FTP_USER" \
+    -u nobody -g nogroup -d "$work/ftp-size" -f "$work/pureftpd.passwd" -F "$work/pureftpd.pdb" -m >/dev/null
+pure-ftpd -S "127.0.0.1,$VELNELIN_FTP_SIZE_PORT" -l "puredb:$work/pureftpd.pdb" -p 30000:30100 -E \
+    >"$work/pure-ftpd.log" 2>&1 &
+pids+=($!)
+wait_port "$VELNELIN_FTP_PORT"
+wait_port "$VELNELIN_FTP_SIZE_PORT"
 
 # The library joins paths with backslashes; Mono maps them on Linux.
 export MONO_IOMAP=all
