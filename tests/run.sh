@@ -4,7 +4,7 @@ set -eu
 cd "$(dirname "$0")/.."
 
 need=()
-for pkg in mono-complete xvfb xauth libgdiplus mariadb-server python3-pyftpdlib pure-ftpd; do
+for pkg in mono-complete xvfb xauth libgdiplus mariadb-server python3-pyftpdlib pure-ftpd socat gcc libc6-dev; do
     dpkg -s "$pkg" >/dev/null 2>&1 || need+=("$pkg")
 done
 if [ ${#need[@]} -gt 0 ]; then
@@ -64,7 +64,16 @@ pids+=($!)
 wait_port "$VELNELIN_FTP_PORT"
 wait_port "$VELNELIN_FTP_SIZE_PORT"
 
+# Serial: a linked pseudo-terminal pair; SerialPortControl opens one end, the tests play the
+# device on the other. stubs/ptyioctl.c lets Mono open a pseudo-terminal (see its top comment).
+export VELNELIN_SERIAL_PORT="$work/ttyA" VELNELIN_SERIAL_PEER="$work/ttyB"
+socat "pty,raw,echo=0,link=$VELNELIN_SERIAL_PORT" "pty,raw,echo=0,link=$VELNELIN_SERIAL_PEER" \
+    >"$work/socat.log" 2>&1 &
+pids+=($!)
+gcc -shared -fPIC -O2 -o "$work/libptyioctl.so" stubs/ptyioctl.c -ldl
+for _ in $(seq 20); do [ -e "$VELNELIN_SERIAL_PEER" ] && break; sleep 0.5; done
+
 # The library joins paths with backslashes; Mono maps them on Linux.
 export MONO_IOMAP=all
 dotnet build tests
-xvfb-run -a dotnet test tests --no-build
+xvfb-run -a env LD_PRELOAD="$work/libptyioctl.so" dotnet test tests --no-build "$@"

@@ -1,0 +1,199 @@
+using System;
+using System.IO.Ports;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using Xunit;
+
+namespace VELNELIN.CommonLib.Tests
+{
+    public class NetTcpClientTests : IDisposable
+    {
+        // The device: a listener on a free loopback port.
+        private readonly TcpListener mDevice = new TcpListener(IPAddress.Loopback, 0);
+        private readonly NetTcpClient mClient = new NetTcpClient();
+
+        public NetTcpClientTests()
+        {
+            mDevice.Start();
+        }
+
+        private int Port => ((IPEndPoint)mDevice.LocalEndpoint).Port;
+
+        public void Dispose()
+        {
+            mClient.Close();
+            mDevice.Stop();
+        }
+
+        private static byte[] ReadExactly(NetworkStream stream, int count)
+        {
+            byte[] data = new byte[count];
+            for (int read = 0; read < count;)
+                read += stream.Read(data, read, count - read);
+            return data;
+        }
+
+        [Fact]
+        public void SendWaitResponseGetsTheDeviceReply()
+        {
+            byte[] received = null;
+            mClient.ReceiveDataEvent = (byte[] buffer, out bool finished) => { received = buffer; finished = true; return ResStatus.OK; };
+
+            Assert.Equal(ResStatus.OK, mClient.Connect("127.0.0.1", Port));
+            Assert.Equal(ResStatus.OK, mClient.Start());
+            using (TcpClient device = mDevice.AcceptTcpClient())
+            {
+                var answer = new Thread(() =>
+                {
+                    NetworkStream stream = device.GetStream();
+                    if (Encoding.ASCII.GetString(ReadExactly(stream, 4)) == "PING")
+                        stream.Write(Encoding.ASCII.GetBytes("PONG"), 0, 4);
+                });
+                answer.Start();
+
+                Assert.Equal(ResStatus.OK, mClient.SendWaitResponse(Encoding.ASCII.GetBytes("PING"), 4, 5000));
+                answer.Join();
+            }
+            Assert.Equal("PONG", Encoding.ASCII.GetString(received));
+        }
+
+        [Fact]
+        public void ALongMessageArrivesWholeAndASilentDeviceTimesOut()
+        {
+            byte[] message = Enumerable.Range(0, 3000).Select(i => (byte)(i % 251)).ToArray();
+
+            Assert.Equal(ResStatus.OK, mClient.Connect("127.0.0.1", Port));
+            using (TcpClient device = mDevice.AcceptTcpClient())
+            {
+                Assert.Equal(ResStatus.OK, mClient.SendNoWait(message, message.Length));
+                Assert.Equal(message, ReadExactly(device.GetStream(), message.Length));
+
+                Assert.Equal(ResStatus.ExceptionErr, mClient.ReceiveNetData(out byte[] reply, out int length, 200));
+                Assert.Null(reply);
+                Assert.Equal(0, length);
+            }
+        }
+
+        [Fact]
+        public void CloseOnlyOnceAndNothingIsSentWithoutAConnection()
+        {
+            byte[] data = { 1, 2, 3 };
+            Assert.Equal(ResStatus.DeviceInvalid, mClient.Start());
+            Assert.Equal(ResStatus.DeviceInvalid, mClient.SendNoWait(data, data.Length));
+            Assert.Equal(ResStatus.DeviceInvalid, mClient.SendWaitResponse(data, data.Length, 100));
+
+            Assert.Equal(ResStatus.OK, mClient.Connect("127.0.0.1", Port));
+            Assert.True(mClient.IsConnected);
+            Assert.Equal(ResStatus.OK, mClient.Close());
+            Assert.Equal(ResStatus.OpFailed, mClient.Close());
+
+            mDevice.Stop();
+            Assert.Equal(ResStatus.OpFailed, mClient.Connect("127.0.0.1", Port));
+            Assert.False(mClient.IsConnected);
+        }
+    }
+
+    /// <summary>
+    /// Uses the pseudo-terminal pair that tests/run.sh makes: the library opens one end, the test
+    /// plays the device on the other.
+    /// </summary>
+    public class SerialPortControlTests
+    {
+        private static string Setting(string name) =>
+            Environment.GetEnvironmentVariable(name) ?? throw new InvalidOperationException(name + " is not set; run tests/run.sh");
+
+        private static byte[] ReadFromDevice(SerialPort device, int count)
+        {
+            byte[] data = new byte[count];
+            for (int read = 0; read < count;)
+                read += device.Read(data, read, count - read);
+            return data;
+        }
+
+        [Fact]
+        public void SerialLinkSendsAndReadsThroughThePort()
+        {
+            var control = new SerialPortControl();
+            Assert.Equal(ResStatus.OK, control.GetPortNameList(out string[] names));
+            Assert.NotNull(names);
+            Assert.Equal(ResStatus.ParamErr, new SerialPortControl().OpenPort("/dev/velnelin-missing", 9600, "None"));
+
+            using (var device = new SerialPort(Setting("VELNELIN_SERIAL_PEER"), 9600) { ReadTimeout = 5000 })
+            {
+                device.Open();
+                Assert.Equal(ResStatus.OK, control.OpenPort(Setting("VELNELIN_SERIAL_PORT"), 9600, "None"));
+                Assert.True(control.IsOpen);
+                Assert.Equal(ResStatus.OpFailed, control.OpenPort(Setting("VELNELIN_SERIAL_PORT"), 9600, "Odd"));
+
+                Assert.Equal(ResStatus.OK, control.SendNoWait("HOME"));
+                Assert.Equal("HOME", device.ReadLine());
+                Assert.Equal(ResStatus.OK, control.SendNoWait(new[] { 'A', 'B', 'C' }, 3));
+                Assert.Equal("ABC", Encoding.ASCII.GetString(ReadFromDevice(device, 3)));
+                Assert.Equal(ResStatus.OK, control.SendNoWait(new byte[] { 1, 2, 0xFF, 9 }, 3));
+                Assert.Equal(new byte[] { 1, 2, 0xFF }, ReadFromDevice(device, 3));
+
+                // With nothing pending the port reads 0 bytes, which is TimeOut. Mono's read of 0
+                // bytes waits until data arrives, so the device answers a moment later.
+                var answer = new Thread(() => { Thread.Sleep(500); device.Write(new byte[] { 7, 8, 9 }, 0, 3); });
+                answer.Start();
+                Assert.Equal(ResStatus.TimeOut, control.ReadReceiveData(out byte[] none, out _));
+                Assert.Empty(none);
+                answer.Join();
+                byte[] reply = new byte[0];
+                for (int i = 0; i < 50 && reply.Length < 3; i++)
+                {
+                    Thread.Sleep(100);
+                    if (control.ReadReceiveData(out byte[] part, out _) == ResStatus.OK)
+                        reply = reply.Concat(part).ToArray();
+                }
+                Assert.Equal(new byte[] { 7, 8, 9 }, reply);
+
+                // No reply comes: the wait ends at its timeout.
+                Assert.Equal(ResStatus.OK, control.SendSyncWait("STATUS?", 300));
+                Assert.Equal("STATUS?", Encoding.ASCII.GetString(ReadFromDevice(device, 7)));
+                Assert.False(control.IsBusy);
+
+                Assert.Equal(ResStatus.OK, control.ClosePort());
+                Assert.False(control.IsOpen);
+                Assert.Equal(ResStatus.DeviceError, control.ReadReceiveData(out _, out _));
+            }
+        }
+    }
+
+    public class DeamonMonitorTests
+    {
+        private static bool WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 50; i++)
+            {
+                if (condition()) return true;
+                Thread.Sleep(100);
+            }
+            return false;
+        }
+
+        [Fact]
+        public void DiskCheckWarnsBelowTheWarnSizeAndCloseEndsTheWorkThread()
+        {
+            DeamonMonitor monitor = DeamonMonitor.GetInstance();
+            var thread = (Thread)typeof(DeamonMonitor).GetField("mWorkThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(monitor);
+            try
+            {
+                // No drive named "C:\" here, so the free size counts as 0 GB.
+                monitor.SetDiskSpaceCheck("C", 1, 10, true);
+                Assert.True(WaitFor(() => monitor.SpaceWarn));
+                monitor.SetDiskSpaceCheck("C", 1, 0, true);
+                Assert.True(WaitFor(() => !monitor.SpaceWarn));
+            }
+            finally
+            {
+                monitor.Close();
+            }
+            Assert.False(thread.IsAlive);
+        }
+    }
+}
