@@ -5,6 +5,8 @@ using System.Runtime.CompilerServices;
 using log4net;
 using log4net.Config;
 
+[assembly: XmlConfigurator(ConfigFile = "log4net.config")]
+
 namespace VELNELIN.CommonLib
 {
     [Serializable]

@@ -131,8 +131,6 @@ namespace VELNELIN.CommonLib
                 m_TotalMessageQueue.Dequeue();
             }
 
-            // Entries passed in from the Write methods already carry a time stamp, so they end up
-            // stamped twice.
             m_TotalMessageQueue.Enqueue(DateTime.Now.ToString("HH-mm-ss:fff ") + strLog);
             ShowMessageEvent?.Invoke(this, strLog);
         }
@@ -153,7 +151,7 @@ namespace VELNELIN.CommonLib
             m_InfoQueue.Enqueue(strDebugLog);
             // The general message event is raised for every level through AddTotalMessage, in
             // addition to the level-specific event.
-            AddTotalMessage(strDebugLog);
+            AddTotalMessage(strLog);
         }
 
         /// <summary>
@@ -169,7 +167,7 @@ namespace VELNELIN.CommonLib
             }
             string strWarningLog = DateTime.Now.ToString("HH-mm-ss:fff ") + strLog;
             m_WarningQueue.Enqueue(strWarningLog);
-            AddTotalMessage(strWarningLog);
+            AddTotalMessage(strLog);
             // Handlers receive the raw text without the time stamp.
             ShowWarningEvent?.Invoke(this, strLog);
         }
@@ -187,7 +185,7 @@ namespace VELNELIN.CommonLib
             }
             var strAlarmLog = DateTime.Now.ToString("HH-mm-ss:fff ") + strLog;
             m_AlarmQueue.Enqueue(strAlarmLog);
-            AddTotalMessage(strAlarmLog);
+            AddTotalMessage(strLog);
             ShowAlarmEvent?.Invoke(this, strLog);
         }
     }       

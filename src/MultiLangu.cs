@@ -2576,6 +2576,8 @@ namespace VELNELIN.CommonLib {
                     mEnglishLang.Add(mClosing,Temp);
                     mXmlOp.GetNodeValue("MainLanguageRoot.English." + mConvex,out Temp);
                     mEnglishLang.Add(mConvex,Temp);
+                    mXmlOp.GetNodeValue("MainLanguageRoot.English." + mConvexity,out Temp);
+                    mEnglishLang.Add(mConvexity,Temp);
                     mXmlOp.GetNodeValue("MainLanguageRoot.English." + mColor,out Temp);
                     mEnglishLang.Add(mColor,Temp);
                     mXmlOp.GetNodeValue("MainLanguageRoot.English." + mCyan,out Temp);
