@@ -71,6 +71,7 @@ namespace VELNELIN.CommonLib
             this.toolStripButton_FitWind.Size = new System.Drawing.Size(33, 33);
             this.toolStripButton_FitWind.TextImageRelation = System.Windows.Forms.TextImageRelation.Overlay;
             this.toolStripButton_FitWind.ToolTipText = "FitWindow";
+            this.toolStripButton_FitWind.Click += new System.EventHandler(this.toolStripButton_FitWind_Click);
             // 
             // toolStripButton_ZoomIn
             // 
@@ -84,6 +85,7 @@ namespace VELNELIN.CommonLib
             this.toolStripButton_ZoomIn.Size = new System.Drawing.Size(33, 33);
             this.toolStripButton_ZoomIn.TextImageRelation = System.Windows.Forms.TextImageRelation.Overlay;
             this.toolStripButton_ZoomIn.ToolTipText = "ZoomIn";
+            this.toolStripButton_ZoomIn.Click += new System.EventHandler(this.toolStripButton_ZoomIn_Click);
             // 
             // toolStripButton_ZoomOut
             // 
@@ -97,6 +99,7 @@ namespace VELNELIN.CommonLib
             this.toolStripButton_ZoomOut.Size = new System.Drawing.Size(33, 33);
             this.toolStripButton_ZoomOut.TextImageRelation = System.Windows.Forms.TextImageRelation.Overlay;
             this.toolStripButton_ZoomOut.ToolTipText = "ZoomOut";
+            this.toolStripButton_ZoomOut.Click += new System.EventHandler(this.toolStripButton_ZoomOut_Click);
             // 
             // toolStripButton_ShowMicDefect
             // 
@@ -108,6 +111,7 @@ namespace VELNELIN.CommonLib
             this.toolStripButton_ShowMicDefect.Size = new System.Drawing.Size(31, 36);
             this.toolStripButton_ShowMicDefect.Text = "ShowMicDefect";
             this.toolStripButton_ShowMicDefect.TextImageRelation = System.Windows.Forms.TextImageRelation.Overlay;
+            this.toolStripButton_ShowMicDefect.Click += new System.EventHandler(this.toolStripButton_ShowMicDefect_Click);
             // 
             // toolStripButton_PanelGrid
             // 
@@ -119,6 +123,7 @@ namespace VELNELIN.CommonLib
             this.toolStripButton_PanelGrid.Size = new System.Drawing.Size(31, 36);
             this.toolStripButton_PanelGrid.Text = "PanelGrid";
             this.toolStripButton_PanelGrid.TextImageRelation = System.Windows.Forms.TextImageRelation.Overlay;
+            this.toolStripButton_PanelGrid.Click += new System.EventHandler(this.toolStripButton_PanelGrid_Click);
             // 
             // toolStripButton_ShowBackground
             // 
@@ -131,6 +136,7 @@ namespace VELNELIN.CommonLib
             this.toolStripButton_ShowBackground.Text = "ShowMapImage";
             this.toolStripButton_ShowBackground.TextImageRelation = System.Windows.Forms.TextImageRelation.Overlay;
             this.toolStripButton_ShowBackground.ToolTipText = "Show Map Image";
+            this.toolStripButton_ShowBackground.Click += new System.EventHandler(this.toolStripButton_ShowBackground_Click);
             // 
             // panel_Toolbar
             // 

@@ -365,6 +365,8 @@ namespace VELNELIN.CommonLib
         private PictureBox pictureBox_AppLogo;
         private PictureBox pictureBox_ShowLogin;
         private Button button_Close;
+        private RadioButton radioButton_ShowName;
+        private RadioButton radioButton_ShowID;
 
         protected override void Dispose(bool disposing)
         {
@@ -386,6 +388,8 @@ namespace VELNELIN.CommonLib
             this.pictureBox_AppLogo = new System.Windows.Forms.PictureBox();
             this.pictureBox_ShowLogin = new System.Windows.Forms.PictureBox();
             this.button_Close = new System.Windows.Forms.Button();
+            this.radioButton_ShowName = new System.Windows.Forms.RadioButton();
+            this.radioButton_ShowID = new System.Windows.Forms.RadioButton();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_AppLogo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_ShowLogin)).BeginInit();
             this.SuspendLayout();
@@ -486,6 +490,30 @@ namespace VELNELIN.CommonLib
             this.button_Close.UseVisualStyleBackColor = false;
             this.button_Close.Click += new System.EventHandler(this.button_Close_Click);
             // 
+            // radioButton_ShowName
+            // 
+            this.radioButton_ShowName.AutoSize = true;
+            this.radioButton_ShowName.Checked = true;
+            this.radioButton_ShowName.Location = new System.Drawing.Point(106, 145);
+            this.radioButton_ShowName.Name = "radioButton_ShowName";
+            this.radioButton_ShowName.Size = new System.Drawing.Size(60, 24);
+            this.radioButton_ShowName.TabIndex = 5;
+            this.radioButton_ShowName.TabStop = true;
+            this.radioButton_ShowName.Text = "Name";
+            this.radioButton_ShowName.UseVisualStyleBackColor = true;
+            this.radioButton_ShowName.CheckedChanged += new System.EventHandler(this.radioButton_ShowName_CheckedChanged);
+            // 
+            // radioButton_ShowID
+            // 
+            this.radioButton_ShowID.AutoSize = true;
+            this.radioButton_ShowID.Location = new System.Drawing.Point(182, 145);
+            this.radioButton_ShowID.Name = "radioButton_ShowID";
+            this.radioButton_ShowID.Size = new System.Drawing.Size(60, 24);
+            this.radioButton_ShowID.TabIndex = 6;
+            this.radioButton_ShowID.Text = "ID";
+            this.radioButton_ShowID.UseVisualStyleBackColor = true;
+            this.radioButton_ShowID.CheckedChanged += new System.EventHandler(this.radioButton_ShowID_CheckedChanged);
+            // 
             // UserLoginForm
             // 
             this.AcceptButton = this.button_Login;
@@ -493,7 +521,9 @@ namespace VELNELIN.CommonLib
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Azure;
             this.CancelButton = this.button_Close;
-            this.ClientSize = new System.Drawing.Size(358, 152);
+            this.ClientSize = new System.Drawing.Size(358, 178);
+            this.Controls.Add(this.radioButton_ShowID);
+            this.Controls.Add(this.radioButton_ShowName);
             this.Controls.Add(this.pictureBox_ShowLogin);
             this.Controls.Add(this.pictureBox_AppLogo);
             this.Controls.Add(this.button_Close);

@@ -76,4 +76,5 @@ for _ in $(seq 20); do [ -e "$VELNELIN_SERIAL_PEER" ] && break; sleep 0.5; done
 # The library joins paths with backslashes; Mono maps them on Linux.
 export MONO_IOMAP=all
 dotnet build tests
+dotnet build example
 xvfb-run -a env LD_PRELOAD="$work/libptyioctl.so" dotnet test tests --no-build "$@"
