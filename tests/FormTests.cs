@@ -168,6 +168,8 @@ namespace VELNELIN.CommonLib.Tests
                 {
                     shown = MessageBoxCloser.Run(() =>
                     {
+                        Fill(form, "seven", "Word", UserLevel.Operator, "");
+                        FormDriver.Field<Button>(form, "button_OK").PerformClick();
                         Fill(form, "0", "Twin", UserLevel.Operator, "");
                         FormDriver.Field<Button>(form, "button_OK").PerformClick();
                         Fill(form, "6", "Short", UserLevel.Operator, "abc");
@@ -177,8 +179,8 @@ namespace VELNELIN.CommonLib.Tests
                     FormDriver.Field<Button>(form, "button_Cancel").PerformClick();
                 });
 
-                Assert.Equal(2, shown.Count);
-                Assert.Contains("ID was used", shown[0]);
+                Assert.Equal(3, shown.Count);
+                Assert.Contains("ID was used", shown[1]);
                 Assert.True(stillOpen);
                 Assert.Equal(DialogResult.Cancel, result);
                 Assert.Null(form.CreateUser);
@@ -186,13 +188,16 @@ namespace VELNELIN.CommonLib.Tests
         }
 
         [Fact]
-        public void AnEmptyPasswordGivesAPasswordLessAccount()
+        public void AnEngineerCreatesPasswordLessAccountsAtItsLevelOrBelow()
         {
             var manager = new UserLoginManager();
-            using (var form = new UserInfoForm { LoginUser = manager.CurrentUser, UserList = manager.UserList })
+            var engineer = new UserAccount { ID = 3, UserName = "Egon", Level = UserLevel.Engineer };
+            using (var form = new UserInfoForm { LoginUser = engineer, UserList = manager.UserList })
             {
                 FormDriver.ShowDialog(form, () =>
                 {
+                    Assert.Equal(new object[] { UserLevel.Engineer, UserLevel.Operator },
+                        FormDriver.Field<ComboBox>(form, "comboBox_Level").Items.Cast<object>().ToArray());
                     Fill(form, "8", "Otto", UserLevel.Operator, "");
                     FormDriver.Field<Button>(form, "button_OK").PerformClick();
                 });
