@@ -7,9 +7,22 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using Xunit;
+using static VELNELIN.CommonLib.Tests.DeviceStreams;
 
 namespace VELNELIN.CommonLib.Tests
 {
+    internal static class DeviceStreams
+    {
+        // Reads until count bytes have arrived from the device's stream.
+        public static byte[] ReadExactly(System.IO.Stream stream, int count)
+        {
+            byte[] data = new byte[count];
+            for (int read = 0; read < count;)
+                read += stream.Read(data, read, count - read);
+            return data;
+        }
+    }
+
     public class NetTcpClientTests : IDisposable
     {
         // The device: a listener on a free loopback port.
@@ -27,14 +40,6 @@ namespace VELNELIN.CommonLib.Tests
         {
             mClient.Close();
             mDevice.Stop();
-        }
-
-        private static byte[] ReadExactly(NetworkStream stream, int count)
-        {
-            byte[] data = new byte[count];
-            for (int read = 0; read < count;)
-                read += stream.Read(data, read, count - read);
-            return data;
         }
 
         [Fact]
@@ -106,14 +111,6 @@ namespace VELNELIN.CommonLib.Tests
         private static string Setting(string name) =>
             Environment.GetEnvironmentVariable(name) ?? throw new InvalidOperationException(name + " is not set; run tests/run.sh");
 
-        private static byte[] ReadFromDevice(SerialPort device, int count)
-        {
-            byte[] data = new byte[count];
-            for (int read = 0; read < count;)
-                read += device.Read(data, read, count - read);
-            return data;
-        }
-
         [Fact]
         public void SerialLinkSendsAndReadsThroughThePort()
         {
@@ -132,9 +129,9 @@ namespace VELNELIN.CommonLib.Tests
                 Assert.Equal(ResStatus.OK, control.SendNoWait("HOME"));
                 Assert.Equal("HOME", device.ReadLine());
                 Assert.Equal(ResStatus.OK, control.SendNoWait(new[] { 'A', 'B', 'C' }, 3));
-                Assert.Equal("ABC", Encoding.ASCII.GetString(ReadFromDevice(device, 3)));
+                Assert.Equal("ABC", Encoding.ASCII.GetString(ReadExactly(device.BaseStream, 3)));
                 Assert.Equal(ResStatus.OK, control.SendNoWait(new byte[] { 1, 2, 0xFF, 9 }, 3));
-                Assert.Equal(new byte[] { 1, 2, 0xFF }, ReadFromDevice(device, 3));
+                Assert.Equal(new byte[] { 1, 2, 0xFF }, ReadExactly(device.BaseStream, 3));
 
                 // With nothing pending the port reads 0 bytes, which is TimeOut. Mono's read of 0
                 // bytes waits until data arrives, so the device answers a moment later.
@@ -154,7 +151,7 @@ namespace VELNELIN.CommonLib.Tests
 
                 // No reply comes: the wait ends at its timeout.
                 Assert.Equal(ResStatus.OK, control.SendSyncWait("STATUS?", 300));
-                Assert.Equal("STATUS?", Encoding.ASCII.GetString(ReadFromDevice(device, 7)));
+                Assert.Equal("STATUS?", Encoding.ASCII.GetString(ReadExactly(device.BaseStream, 7)));
                 Assert.False(control.IsBusy);
 
                 Assert.Equal(ResStatus.OK, control.ClosePort());
