@@ -156,17 +156,12 @@ namespace VELNELIN.CommonLib
 
         public ResStatus GenTransParam(double TX1,double TY1,double TX2,double TY2 , double SX1,double SY1 , double SX2,double SY2 )
         {
-            // Equal X values in a pair make the slope infinite, and equal slopes give zero angle;
-            // k1*k2 = -1 divides by zero inside Atan.
-            double k1 = (SY2-SY1) / (SX2 - SX1 );
-            double k2 = (TY2 - TY1) / (TX2 - TX1);
             mOriginPoint.X = SX1;
             mOriginPoint.Y = SY1;
 
-            // Atan of the slope-difference formula keeps the angle within -90 to 90 degrees, so
-            // lines rotated by more than that fit the wrong way round; e.g. k1 = 0, k2 = 1 gives
-            // 45 degrees.
-            mTheta = Math.Atan((k2 - k1) / (1+k1*k2));
+            // The angle from the source pair's direction to the target pair's, over the whole
+            // circle; e.g. source along X, target along y = x gives 45 degrees.
+            mTheta = Math.Atan2(TY2 - TY1, TX2 - TX1) - Math.Atan2(SY2 - SY1, SX2 - SX1);
             mDeltaX = TX1 - SX1;
             mDeltaY = TY1 - SY1; 
             mHasMatrix = true;

@@ -26,8 +26,7 @@ namespace VELNELIN.CommonLib
         /// </summary>
         private double mStartX;
         /// <summary>
-        /// mStartX and mStartY are the offset added or subtracted in every corner-origin conversion
-        /// below.
+        /// mStartX and mStartY are the offset added or subtracted in every conversion below.
         /// </summary>
         private double mStartY;
 
@@ -108,13 +107,13 @@ namespace VELNELIN.CommonLib
                     if (mXPosDir) cusX = mStartX - StageX;
                     else cusX = mStartX + StageX;
                     break;
-                // With a positive direction Center ignores mStartX; e.g. length 200, stage 150
-                // gives 150 - 100 = 50.
+                // Center is TopLeft less half of each length; e.g. length 200, start 10, stage 3
+                // gives 10 + 3 - 100 = -87.
                 case OriginalPoint.Center:
                     // OrgYLen is computed but not used in the X conversion.
                     double OrgXLen = this.mXLength / 2;
                     double OrgYLen = this.mYLength / 2;
-                    if (mXPosDir) cusX = StageX - OrgXLen;
+                    if (mXPosDir) cusX = mStartX + StageX - OrgXLen;
                     else cusX = mStartX - OrgXLen - StageX;
                     break;
                 default:
@@ -157,9 +156,9 @@ namespace VELNELIN.CommonLib
                 case OriginalPoint.Center:
                     double OrgXLen = this.mXLength / 2;
                     double OrgYLen = this.mYLength / 2;
-                    // Center with a positive direction ignores mStartY; e.g. length 100, stage 80
-                    // gives 80 - 50 = 30.
-                    if (mYPosDir) cusY = StageY - OrgYLen;
+                    // Center with a positive direction; e.g. length 100, start 20, stage 5 gives
+                    // 20 + 5 - 50 = -25.
+                    if (mYPosDir) cusY = mStartY + StageY - OrgYLen;
                     else cusY = mStartY - OrgYLen - StageY;
                     break;
                 default:
@@ -180,27 +179,27 @@ namespace VELNELIN.CommonLib
             switch (this.mOrigPoint)
             {
                 case OriginalPoint.TopLeft:
-                    if (mXPosDir) retX = mStartX + CustomX;
+                    if (mXPosDir) retX = CustomX - mStartX;
                     else retX = mStartX - CustomX;
                     break;
                 case OriginalPoint.TopRight:
                     if (mXPosDir) retX = mStartX - CustomX;
-                    else retX = mStartX + CustomX;
+                    else retX = CustomX - mStartX;
                     break;
                 case OriginalPoint.BottomLeft:
-                    if (mXPosDir) retX = mStartX + CustomX;
+                    if (mXPosDir) retX = CustomX - mStartX;
                     else retX = mStartX - CustomX;
                     break;
                 case OriginalPoint.BottomRight:
                     if (mXPosDir) retX = mStartX - CustomX;
-                    else retX = mStartX + CustomX;
+                    else retX = CustomX - mStartX;
                     break;
                 case OriginalPoint.Center:
                     double OrgXLen = this.mXLength / 2;
                     double OrgYLen = this.mYLength / 2;
-                    // Positive-direction Center undoes GetCustomX: custom 50 with length 200 gives
-                    // 150.
-                    if (mXPosDir) retX = CustomX + OrgXLen;
+                    // Positive-direction Center undoes GetCustomX: custom -87 with length 200 and
+                    // start 10 gives 3.
+                    if (mXPosDir) retX = CustomX + OrgXLen - mStartX;
                     else retX = mStartX - OrgXLen - CustomX;
                     break;
                 default:
@@ -220,27 +219,27 @@ namespace VELNELIN.CommonLib
             switch (this.mOrigPoint)
             {
                 case OriginalPoint.TopLeft:
-                    if (mYPosDir) retY = mStartY + CustomY;
+                    if (mYPosDir) retY = CustomY - mStartY;
                     else retY = mStartY - CustomY;
                     break;
                 case OriginalPoint.TopRight:
-                    if (mYPosDir) retY = mStartY + CustomY;
+                    if (mYPosDir) retY = CustomY - mStartY;
                     else retY = mStartY - CustomY;
                     break;
                 case OriginalPoint.BottomLeft:
                     if (mYPosDir) retY = mStartY - CustomY;
-                    else retY = mStartY + CustomY;
+                    else retY = CustomY - mStartY;
                     break;
                 case OriginalPoint.BottomRight:
                     if (mYPosDir) retY = mStartY - CustomY;
-                    else retY = mStartY + CustomY;
+                    else retY = CustomY - mStartY;
                     break;
                 case OriginalPoint.Center:
                     double OrgXLen = this.mXLength / 2;
                     double OrgYLen = this.mYLength / 2;
-                    // Positive-direction Center undoes GetCustomY: custom 30 with length 100 gives
-                    // 80.
-                    if (mYPosDir) retY = CustomY + OrgYLen;
+                    // Positive-direction Center undoes GetCustomY: custom -25 with length 100 and
+                    // start 20 gives 5.
+                    if (mYPosDir) retY = CustomY + OrgYLen - mStartY;
                     else retY = mStartY - OrgYLen - CustomY;
                     break;
                 default:
@@ -283,8 +282,8 @@ namespace VELNELIN.CommonLib
                 case OriginalPoint.Center:
                     double OrgXLen = this.mXLength / 2;
                     double OrgYLen = this.mYLength / 2;
-                    if (mXPosDir) cP.mX = StageX - OrgXLen; else cP.mX = mStartX - OrgXLen - StageX;
-                    if (mYPosDir) cP.mY = StageY - OrgYLen; else cP.mY = mStartY - OrgYLen - StageY;
+                    if (mXPosDir) cP.mX = mStartX + StageX - OrgXLen; else cP.mX = mStartX - OrgXLen - StageX;
+                    if (mYPosDir) cP.mY = mStartY + StageY - OrgYLen; else cP.mY = mStartY - OrgYLen - StageY;
                     break;
                 default:
                     cP.mX = 0;
@@ -306,28 +305,28 @@ namespace VELNELIN.CommonLib
             switch (this.mOrigPoint)
             {
                 case OriginalPoint.TopLeft:
-                    if (mXPosDir) cP.mX = mStartX + CustomX; else cP.mX = mStartX - CustomX;
-                    if (mYPosDir) cP.mY = mStartY + CustomY; else cP.mY = mStartY - CustomY;
+                    if (mXPosDir) cP.mX = CustomX - mStartX; else cP.mX = mStartX - CustomX;
+                    if (mYPosDir) cP.mY = CustomY - mStartY; else cP.mY = mStartY - CustomY;
                     break;
                 case OriginalPoint.TopRight:
-                    if (mXPosDir) cP.mX = mStartX - CustomX; else cP.mX = mStartX + CustomX;
-                    if (mYPosDir) cP.mY = mStartY + CustomY; else cP.mY = mStartY - CustomY;
+                    if (mXPosDir) cP.mX = mStartX - CustomX; else cP.mX = CustomX - mStartX;
+                    if (mYPosDir) cP.mY = CustomY - mStartY; else cP.mY = mStartY - CustomY;
                     break;
                 case OriginalPoint.BottomLeft:
-                    if (mXPosDir) cP.mX = mStartX + CustomX; else cP.mX = mStartX - CustomX;
-                    if (mYPosDir) cP.mY = mStartY - CustomY; else cP.mY = mStartY + CustomY;
+                    if (mXPosDir) cP.mX = CustomX - mStartX; else cP.mX = mStartX - CustomX;
+                    if (mYPosDir) cP.mY = mStartY - CustomY; else cP.mY = CustomY - mStartY;
                     break;
                 case OriginalPoint.BottomRight:
-                    if (mXPosDir) cP.mX = mStartX - CustomX; else cP.mX = mStartX + CustomX;
-                    if (mYPosDir) cP.mY = mStartY - CustomY; else cP.mY = mStartY + CustomY;
+                    if (mXPosDir) cP.mX = mStartX - CustomX; else cP.mX = CustomX - mStartX;
+                    if (mYPosDir) cP.mY = mStartY - CustomY; else cP.mY = CustomY - mStartY;
                     break;
                 case OriginalPoint.Center:
                     double OrgXLen = this.mXLength / 2;
                     double OrgYLen = this.mYLength / 2;
-                    // Center, positive directions: custom (50, 30) with lengths 200 and 100 gives
-                    // stage (150, 80).
-                    if (mXPosDir) cP.mX = CustomX + OrgXLen; else cP.mX = mStartX - OrgXLen - CustomX;
-                    if (mYPosDir) cP.mY = CustomY + OrgYLen; else cP.mY = mStartY - OrgYLen - CustomY;
+                    // Center, positive directions: custom (-87, -25) with lengths 200 and 100 and
+                    // start (10, 20) gives stage (3, 5).
+                    if (mXPosDir) cP.mX = CustomX + OrgXLen - mStartX; else cP.mX = mStartX - OrgXLen - CustomX;
+                    if (mYPosDir) cP.mY = CustomY + OrgYLen - mStartY; else cP.mY = mStartY - OrgYLen - CustomY;
                     break;
                 default:
                     cP.mX = 0;

@@ -37,31 +37,44 @@ namespace VELNELIN.CommonLib.Tests
             Assert.Equal(ResStatus.OK, trans.TransformPoint(P(2, 0), out PointD target));
             Assert.Equal(10 + Math.Sqrt(2), target.X, 9);
             Assert.Equal(10 + Math.Sqrt(2), target.Y, 9);
+
+            // A vertical pair, shifted by (5, 5).
+            Assert.Equal(ResStatus.OK, trans.GenTransParam(5, 5, 5, 105, 0, 0, 0, 100));
+            Assert.Equal(ResStatus.OK, trans.TransformPoint(P(0, 50), out target));
+            Assert.Equal(5, target.X, 9);
+            Assert.Equal(55, target.Y, 9);
+
+            // Turned by 180 degrees.
+            Assert.Equal(ResStatus.OK, trans.GenTransParam(0, -1, -3, -5, 1, 2, 4, 6));
+            Assert.Equal(ResStatus.OK, trans.TransformPoint(P(4, 6), out target));
+            Assert.Equal(-3, target.X, 9);
+            Assert.Equal(-5, target.Y, 9);
         }
 
         [Theory]
-        [InlineData(OriginalPoint.TopLeft, 13, 25, 13, 25, 7, 15)]
-        [InlineData(OriginalPoint.TopRight, 7, 25, 7, 25, 13, 15)]
-        [InlineData(OriginalPoint.BottomLeft, 13, 15, 13, 15, 7, 25)]
-        [InlineData(OriginalPoint.BottomRight, 7, 15, 7, 15, 13, 25)]
-        [InlineData(OriginalPoint.Center, -97, -45, 103, 55, -93, -35)]
-        public void StageAndCustomCoordinatesFollowTheOrigin(OriginalPoint origin, double customX, double customY,
-            double stageX, double stageY, double reversedX, double reversedY)
+        [InlineData(OriginalPoint.TopLeft, true, 13, 25)]
+        [InlineData(OriginalPoint.TopLeft, false, 7, 15)]
+        [InlineData(OriginalPoint.TopRight, true, 7, 25)]
+        [InlineData(OriginalPoint.TopRight, false, 13, 15)]
+        [InlineData(OriginalPoint.BottomLeft, true, 13, 15)]
+        [InlineData(OriginalPoint.BottomLeft, false, 7, 25)]
+        [InlineData(OriginalPoint.BottomRight, true, 7, 15)]
+        [InlineData(OriginalPoint.BottomRight, false, 13, 25)]
+        [InlineData(OriginalPoint.Center, true, -87, -25)]
+        [InlineData(OriginalPoint.Center, false, -93, -35)]
+        public void StageAndCustomCoordinatesConvertBothWaysForEachOrigin(OriginalPoint origin, bool positive,
+            double customX, double customY)
         {
             // Stage 200 x 100, starting at (10, 20); the point is (3, 5).
             var stage = new StageCoordSystem { OrigPoint = origin };
-            stage.SetStageParam(200, 100, 10, true, 20, true);
+            stage.SetStageParam(200, 100, 10, positive, 20, positive);
 
             Assert.Equal((customX, customY), (stage.GetCustomX(3), stage.GetCustomY(5)));
             PointDf custom = stage.GetCustomPoint(3, 5);
             Assert.Equal((customX, customY), (custom.mX, custom.mY));
-            Assert.Equal((stageX, stageY), (stage.GetStageX(3), stage.GetStageY(5)));
-            PointDf back = stage.GetStagePoint(3, 5);
-            Assert.Equal((stageX, stageY), (back.mX, back.mY));
-
-            stage.SetStageParam(200, 100, 10, false, 20, false);
-            PointDf reversed = stage.GetCustomPoint(3, 5);
-            Assert.Equal((reversedX, reversedY), (reversed.mX, reversed.mY));
+            Assert.Equal((3.0, 5.0), (stage.GetStageX(customX), stage.GetStageY(customY)));
+            PointDf back = stage.GetStagePoint(customX, customY);
+            Assert.Equal((3.0, 5.0), (back.mX, back.mY));
         }
 
         [Fact]
