@@ -741,11 +741,12 @@ namespace VELNELIN.CommonLib
 
         /// <summary>
         /// Writes every table's pending changes back to the database. If no transaction is active,
-        /// it opens its own and commits or rolls it back here, then closes the connection. Inside a
-        /// caller's transaction it neither commits nor closes.
+        /// it opens its own and commits or rolls it back here, then closes the connection if it
+        /// opened it here. Inside a caller's transaction it neither commits nor closes.
         /// </summary>
         public override bool UpdateByDataSet(DataSet dataSet)
         {
+            bool isopen = sqlConnection.State == ConnectionState.Closed;
             try
             {
                 String fixedSql;
@@ -817,7 +818,8 @@ namespace VELNELIN.CommonLib
                 if (!inTransaction)
                 {
                     sqlTransaction.Commit();
-                    sqlConnection.Close();
+                    if (isopen)
+                        sqlConnection.Close();
                 }
                 return true;
             }
@@ -828,7 +830,8 @@ namespace VELNELIN.CommonLib
                     // Rolls back only the transaction this method began. A caller's transaction is
                     // left for the caller to roll back.
                     sqlTransaction.Rollback();
-                    sqlConnection.Close();
+                    if (isopen)
+                        sqlConnection.Close();
                 }
                 throw exp;
             }
@@ -840,6 +843,7 @@ namespace VELNELIN.CommonLib
         /// </summary>
         public override bool UpdateByDataTable(DataTable dataTable)
         {
+            bool isopen = sqlConnection.State == ConnectionState.Closed;
             try
             {
                 String fixedSql;
@@ -882,7 +886,8 @@ namespace VELNELIN.CommonLib
                 if (!inTransaction)
                 {
                     sqlTransaction.Commit();
-                    sqlConnection.Close();
+                    if (isopen)
+                        sqlConnection.Close();
                 }
                 return true;
             }
@@ -891,7 +896,8 @@ namespace VELNELIN.CommonLib
                 if (!inTransaction)
                 {
                     sqlTransaction.Rollback();
-                    sqlConnection.Close();
+                    if (isopen)
+                        sqlConnection.Close();
                 }
                 throw exp;
             }
@@ -899,11 +905,12 @@ namespace VELNELIN.CommonLib
 
         /// <summary>
         /// Same as the single-table overload, but it sends only the changed rows that match
-        /// selectFilter, a DataTable.Select filter expression. Rows outside the filter keep no
-        /// pending state afterwards, because AcceptChanges below covers the whole table.
+        /// selectFilter, a DataTable.Select filter expression. Rows outside the filter keep their
+        /// pending changes for a later update.
         /// </summary>
         public override bool UpdateByDataTable(DataTable dataTable, string selectFilter)
         {
+            bool isopen = sqlConnection.State == ConnectionState.Closed;
             try
             {
                 String fixedSql;
@@ -940,11 +947,11 @@ namespace VELNELIN.CommonLib
                 DataRow[] Ros = dataTable.Select(selectFilter, "", DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent);
 
                 sqlda.Update(Ros);
-                dataTable.AcceptChanges();
                 if (!inTransaction)
                 {
                     sqlTransaction.Commit();
-                    sqlConnection.Close();
+                    if (isopen)
+                        sqlConnection.Close();
                 }
                 return true;
             }
@@ -953,7 +960,8 @@ namespace VELNELIN.CommonLib
                 if (!inTransaction)
                 {
                     sqlTransaction.Rollback();
-                    sqlConnection.Close();
+                    if (isopen)
+                        sqlConnection.Close();
                 }
                 throw exp;
             }

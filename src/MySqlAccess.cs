@@ -383,6 +383,7 @@ namespace VELNELIN.CommonLib
                         Preps += Option[i] + " = " + KeyValue[i] + " and ";
 
                     string sql = "select * from " + TableName +
+                                 (Option.Length > 0 ? Preps.Remove(Preps.Length - 5) : "") +
                                  " order by time desc limit " + RecordCnt.ToString();
                     MySqlCommand command = new MySqlCommand(sql, mConnection);
                     MySqlDataReader reader = command.ExecuteReader();

@@ -622,6 +622,7 @@ namespace VELNELIN.CommonLib
         /// </summary>
         public override bool UpdateByDataSet(DataSet dataSet)
         {
+            bool isopen = sqlConnection.State == ConnectionState.Closed;
             try
             {
                 // 创建基本参数
@@ -638,7 +639,7 @@ namespace VELNELIN.CommonLib
                 {
                     // Without an outer transaction, the method opens the connection if needed and
                     // runs in its own transaction. It commits or rolls back at the end and then
-                    // closes the connection, even if the connection was open on entry.
+                    // closes the connection only if it opened it here.
                     if (sqlConnection.State == ConnectionState.Closed)
                     {
                         sqlConnection.Open();
@@ -706,7 +707,8 @@ namespace VELNELIN.CommonLib
                     // A commit here happens only for the method's own transaction. An outer
                     // transaction is left for the caller to commit or roll back.
                     sqlTransaction.Commit();
-                    sqlConnection.Close();
+                    if (isopen)
+                        sqlConnection.Close();
                 }
                 return true;
             }
@@ -718,7 +720,8 @@ namespace VELNELIN.CommonLib
                     // On failure, only the method's own transaction is rolled back before the
                     // exception is rethrown. An outer transaction stays open for the caller.
                     sqlTransaction.Rollback();
-                    sqlConnection.Close();
+                    if (isopen)
+                        sqlConnection.Close();
                 }
                 throw e;
             }
@@ -737,6 +740,7 @@ namespace VELNELIN.CommonLib
         /// </summary>
         public override bool UpdateByDataTable(DataTable dataTable)
         {
+            bool isopen = sqlConnection.State == ConnectionState.Closed;
             try
             {
                 // 创建基本参数
@@ -784,7 +788,8 @@ namespace VELNELIN.CommonLib
                 if (!inTransaction)
                 {
                     sqlTransaction.Commit();
-                    sqlConnection.Close();
+                    if (isopen)
+                        sqlConnection.Close();
                 }
                 return true;
             }
@@ -794,7 +799,8 @@ namespace VELNELIN.CommonLib
                 if (!inTransaction)
                 {
                     sqlTransaction.Rollback();
-                    sqlConnection.Close();
+                    if (isopen)
+                        sqlConnection.Close();
                 }
                 throw e;
             }
@@ -811,6 +817,7 @@ namespace VELNELIN.CommonLib
         /// </summary>
         public override bool UpdateByDataTable(DataTable dataTable, string selectFilter)
         {
+            bool isopen = sqlConnection.State == ConnectionState.Closed;
             try
             {
                 // 创建基本参数
@@ -848,13 +855,12 @@ namespace VELNELIN.CommonLib
                 SqlCommandBuilder cmdbldr = new SqlCommandBuilder(adpt);
                 DataRow[] aa = dataTable.Select(selectFilter, "", DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent);
                 adpt.Update(aa);
-                // 确保数据集已经被更新
-                dataTable.AcceptChanges();
                 //假如不使用事务,此处提交事务没有参考意义
                 if (!inTransaction)
                 {
                     sqlTransaction.Commit();
-                    sqlConnection.Close();
+                    if (isopen)
+                        sqlConnection.Close();
                 }
                 return true;
             }
@@ -864,7 +870,8 @@ namespace VELNELIN.CommonLib
                 if (!inTransaction)
                 {
                     sqlTransaction.Rollback();
-                    sqlConnection.Close();
+                    if (isopen)
+                        sqlConnection.Close();
                 }
                 throw e;
             }

@@ -31,6 +31,8 @@ namespace VELNELIN.CommonLib.Tests
             Assert.Equal("dent", byId.Rows.Cast<DataRow>().Single()["name"]);
             Assert.Equal(ResStatus.OK, access.ReadData("defects", new string[0], new string[0], 1, out DataTable newest));
             Assert.Equal("dent", newest.Rows.Cast<DataRow>().Single()["name"]);
+            Assert.Equal(ResStatus.OK, access.ReadData("defects", new[] { "name", "id" }, new[] { "'scratch'", "1" }, 1, out newest));
+            Assert.Equal(1, newest.Rows.Cast<DataRow>().Single()["id"]);
             Assert.Equal(ResStatus.OK, access.ReadData("defects", new[] { "name" }, new[] { "scratch" }, "1", "2", out DataTable inRange));
             Assert.Equal(1, inRange.Rows.Cast<DataRow>().Single()["id"]);
 
@@ -103,11 +105,25 @@ namespace VELNELIN.CommonLib.Tests
 
             db.ExeSql("create procedure parts_from(in minqty int) select id from parts where qty >= minqty order by id");
             db.ExeSql("create procedure parts_total(in minqty int, out total varchar(20)) select sum(qty) into total from parts where qty >= minqty");
+            db.ExeSql("create procedure parts_add(in pid int, in pqty int) insert into parts values(pid, 'K', pqty)");
+
+            // A filtered update writes the rows it selects and leaves the other edits pending; the
+            // connection the caller opened stays open for a procedure.
+            table = db.ExeSqlForDataTable("select id, code, qty from parts order by id");
+            table.TableName = "parts";
+            table.Rows[0]["qty"] = 51;
+            table.Rows[1]["qty"] = 71;
             db.Open();
-            Assert.Equal("1; 4", Text(db.GetArrayByStoreProc(new[] { "minqty" }, new object[] { 8 }, "parts_from")));
+            Assert.True(db.UpdateByDataTable(table, "id = 3"));
+            Assert.Equal(1, table.GetChanges().Rows.Cast<DataRow>().Single()["id"]);
+            Assert.True(db.UpdateByDataTable(table));
+            Assert.Equal(1, db.InsertUpdateByStoreProc(new[] { "pid", "pqty" }, new object[] { 5, 9 }, "parts_add"));
+            Assert.Equal("1 51; 3 71; 4 8; 5 9", Text(db.ExeSqlForArray("select id, qty from parts order by id")));
+
+            Assert.Equal("1; 3; 4; 5", Text(db.GetArrayByStoreProc(new[] { "minqty" }, new object[] { 8 }, "parts_from")));
             object[] outputs = { "total" };
             db.ExeStoreProc(new[] { "minqty" }, new object[] { 7 }, "parts_total", ref outputs);
-            Assert.Equal("65", outputs[0]);
+            Assert.Equal("139", outputs[0]);
             db.Close();
 
             server.ExeSql("drop database velnelin_ops");
