@@ -23,7 +23,7 @@ namespace VELNELIN.CommonLib
         public string FtpServerIP
         {
             get { return mFtpServerIP; }
-            set { mFtpServerIP = value; }
+            set { mFtpServerIP = value; mFtpURI = "ftp://" + mFtpServerIP + "/"; }
         }
         public string FtpUserID
         {
@@ -222,7 +222,7 @@ namespace VELNELIN.CommonLib
                     {
                         foreach (string dir in SubDirs)
                         {
-                            if (Line.Contains(dir))
+                            if (Line.Trim() == dir.Trim())
                             {
                                 IsDirectory = true;
                                 break;
@@ -236,8 +236,13 @@ namespace VELNELIN.CommonLib
                 FileList.Close();
                 ftpWebResponse.Close();
 
-                Str = Str.Remove(Str.LastIndexOf(","), 1);
-                Files = Str.Split(',');
+                if (Str.Length > 0)
+                {
+                    Str = Str.Remove(Str.LastIndexOf(","), 1);
+                    Files = Str.Split(',');
+                }
+                else
+                    Files = new string[0];
             }
             catch (Exception exp)
             {
@@ -506,8 +511,13 @@ namespace VELNELIN.CommonLib
                     DirDetails += Line + ",";
                 }
 
-                DirDetails = DirDetails.Remove(DirDetails.LastIndexOf(","), 1);
-                FileDetails = DirDetails.ToString().Split(',');
+                if (DirDetails.Length > 0)
+                {
+                    DirDetails = DirDetails.Remove(DirDetails.LastIndexOf(","), 1);
+                    FileDetails = DirDetails.ToString().Split(',');
+                }
+                else
+                    FileDetails = new string[0];
                 DetailList.Close();
                 ftpWebResponse.Close();
             }

@@ -32,20 +32,32 @@ namespace VELNELIN.CommonLib.Tests
             try
             {
                 Assert.Equal(ResStatus.OK, ftp.CreateDirectory("Root", "images"));
+                Assert.Equal(ResStatus.OK, ftp.CreateDirectory("Root", "archive"));
                 Assert.Equal(ResStatus.OK, ftp.Upload("Root", upload, "a.txt"));
+                Assert.Equal(ResStatus.OK, ftp.Upload("Root", upload, "images.txt"));
                 Assert.Equal(ResStatus.OK, ftp.Upload("images", upload, "b.txt"));
 
                 Assert.Equal(ResStatus.OK, ftp.GetSubDirectory("Root", out string[] dirs));
-                Assert.Equal(new[] { "images" }, dirs);
+                Assert.Equal(new[] { "archive", "images" }, dirs.OrderBy(d => d));
                 Assert.Equal(ResStatus.OK, ftp.DirectoryExist("Root", "images", out bool dirExists));
                 Assert.True(dirExists);
                 Assert.Equal(ResStatus.OK, ftp.DirectoryExist("Root", "videos", out dirExists));
                 Assert.False(dirExists);
 
                 Assert.Equal(ResStatus.OK, ftp.GetFileList("Root", out string[] files));
-                Assert.Equal(new[] { "a.txt" }, files);
+                Assert.Equal(new[] { "a.txt", "images.txt" }, files.OrderBy(f => f));
                 Assert.Equal(ResStatus.OK, ftp.FileExist("images", "b.txt", out bool fileExists));
                 Assert.True(fileExists);
+
+                // An empty folder lists as empty.
+                Assert.Equal(ResStatus.OK, ftp.GetSubDirectory("archive", out dirs));
+                Assert.Empty(dirs);
+                Assert.Equal(ResStatus.OK, ftp.GetFileList("archive", out files));
+                Assert.Empty(files);
+                Assert.Equal(ResStatus.OK, ftp.DirectoryExist("archive", "images", out dirExists));
+                Assert.False(dirExists);
+                Assert.Equal(ResStatus.OK, ftp.FileExist("archive", "a.txt", out fileExists));
+                Assert.False(fileExists);
 
                 Assert.Equal(ResStatus.OK, ftp.ReName("Root", "a.txt", "c.txt"));
                 Assert.Equal(ResStatus.OK, ftp.FileExist("Root", "a.txt", out fileExists));
@@ -54,6 +66,8 @@ namespace VELNELIN.CommonLib.Tests
                 Assert.Equal("inspection result 42", File.ReadAllText(download));
 
                 Assert.Equal(ResStatus.OK, ftp.DeleteFile("Root", "c.txt"));
+                Assert.Equal(ResStatus.OK, ftp.DeleteFile("Root", "images.txt"));
+                Assert.Equal(ResStatus.OK, ftp.RemoveDirectory("archive"));
                 Assert.Equal(ResStatus.OK, ftp.DeleteFile("images", "b.txt"));
                 Assert.Equal(ResStatus.OK, ftp.RemoveDirectory("images"));
                 Assert.Equal(ResStatus.OpFailed, ftp.RemoveDirectory("Root"));
@@ -81,6 +95,19 @@ namespace VELNELIN.CommonLib.Tests
             {
                 File.Delete(upload);
             }
+        }
+
+        [Fact]
+        public void SettingTheServerPointsTheNextRequestsAtIt()
+        {
+            FtpAccess ftp = Connect("VELNELIN_FTP_SIZE_PORT");
+            ftp.FtpServerIP = "127.0.0.1:" + Setting("VELNELIN_FTP_PORT");
+            Assert.Equal(ResStatus.OK, ftp.CreateDirectory("Root", "moved"));
+
+            FtpAccess other = Connect("VELNELIN_FTP_PORT");
+            Assert.Equal(ResStatus.OK, other.DirectoryExist("Root", "moved", out bool exists));
+            Assert.True(exists);
+            Assert.Equal(ResStatus.OK, other.RemoveDirectory("moved"));
         }
 
         [Fact]
