@@ -1746,9 +1746,9 @@ namespace VELNELIN.CommonLib {
             mGermanLang = new Dictionary<string, string>();
         }
         /// <summary>
-        /// Opens the resource file, picks the saved language, then loads the Chinese and English
-        /// tables. Returns ParamErr only when the file cannot be opened. A failure while loading
-        /// entries is logged and still returns OK.
+        /// Opens the resource file, picks the saved language, then loads the Chinese, English,
+        /// Russian and German tables. Returns ParamErr only when the file cannot be opened. A
+        /// failure while loading entries is logged and still returns OK.
         /// </summary>
         public ResStatus InputResource(string XmlFileName) {
             ResStatus        tRes = ResStatus.ParamErr;
@@ -3138,6 +3138,17 @@ namespace VELNELIN.CommonLib {
                     mEnglishLang.Add(mSystemBusy,Temp);
                     mXmlOp.GetNodeValue("MainLanguageRoot.English.WarnInfo." + mDrawingErr,out Temp);
                     mEnglishLang.Add(mDrawingErr,Temp);
+                    //俄文、德文
+                    // The same keys as English, each read from the same path in the language's
+                    // section: directly, or else under its "WarnInfo" node.
+                    foreach(string Lang in new string[] { "Russian", "German" }) {
+                        Dictionary<string, string> Table = (Lang == "Russian") ? mRussianLang : mGermanLang;
+                        foreach(string Key in mEnglishLang.Keys) {
+                            if(mXmlOp.GetNodeValue("MainLanguageRoot." + Lang + "." + Key,out Temp) != ResStatus.OK)
+                                mXmlOp.GetNodeValue("MainLanguageRoot." + Lang + ".WarnInfo." + Key,out Temp);
+                            Table.Add(Key,Temp);
+                        }
+                    }
                 }
                 catch(Exception Ex) {
                     // Only the exception message is logged. The partly filled tables stay in use

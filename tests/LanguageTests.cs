@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using Xunit;
 
 namespace VELNELIN.CommonLib.Tests
@@ -49,6 +51,25 @@ namespace VELNELIN.CommonLib.Tests
             Assert.Equal(ResStatus.OK, next.ChangeLanguage(LanguageType.Chinese));
             Assert.Equal("密码", next.Password);
             Assert.Equal("凸度", next.Convexity);
+        }
+
+        [Theory]
+        [InlineData(LanguageType.Russian, "Вход", "Неверный пароль.")]
+        [InlineData(LanguageType.German, "Anmelden", "Das Passwort ist falsch.")]
+        public void RussianAndGermanComeFromTheirSectionsWithEveryText(LanguageType type, string login, string passwordErr)
+        {
+            var language = new MultiLangu();
+            language.InputResource(mFile);
+
+            Assert.Equal(ResStatus.OK, language.ChangeLanguage(type));
+            Assert.Equal(login, language.Login);
+            Assert.Equal(passwordErr, language.PasswordErr);
+
+            var next = new MultiLangu();
+            Assert.Equal(ResStatus.OK, next.InputResource(mFile));
+            Assert.Equal(login, next.Login);
+            foreach (PropertyInfo text in typeof(MultiLangu).GetProperties().Where(p => p.PropertyType == typeof(string)))
+                Assert.False(string.IsNullOrEmpty((string)text.GetValue(next)), text.Name);
         }
 
         [Fact]
