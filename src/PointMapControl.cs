@@ -295,11 +295,12 @@ namespace VELNELIN.CommonLib
             if (PanelList != null && PanelList.Count > 0)
             {
                 // The caller's list itself is kept, so later changes the caller makes to it show
-                // on the map. The first panel's ID becomes the current selection, but its IsSelect
-                // is not set here.
+                // on the map. The first panel becomes the current selection and is marked
+                // selected.
                 mMapPanels = PanelList;
                 mSelectedPanelIndex = 0;
                 mSelectedPanel = mMapPanels[mSelectedPanelIndex].PanelID;
+                mMapPanels[mSelectedPanelIndex].IsSelect = true;
                 AssignmentPoint(mMapPanels);
                 return true;
             }

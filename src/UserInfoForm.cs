@@ -69,9 +69,11 @@ namespace VELNELIN.CommonLib
                 MessageBox.Show("ID was used");
                 return;
             }
-            // An empty password is kept as null, the password-less account the login lets in;
-            // otherwise it needs the same 6 characters that the login button checks.
-            if (textBox_Password.Text != "" && textBox_Password.Text.Length < 6)
+            // An empty password is kept as null, the password-less account the login lets in for
+            // an Operator only; any other password, or any other level, needs the same 6
+            // characters that the login button checks.
+            if ((textBox_Password.Text != "" || (UserLevel)comboBox_Level.SelectedItem != UserLevel.Operator)
+                && textBox_Password.Text.Length < 6)
             {
                 MessageBox.Show("Password needs 6 characters at least");
                 return;

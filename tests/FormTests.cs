@@ -188,20 +188,30 @@ namespace VELNELIN.CommonLib.Tests
         }
 
         [Fact]
-        public void AnEngineerCreatesPasswordLessAccountsAtItsLevelOrBelow()
+        public void AnEngineerCreatesAccountsAtItsLevelOrBelowAndOnlyOperatorsWithoutPassword()
         {
             var manager = new UserLoginManager();
             var engineer = new UserAccount { ID = 3, UserName = "Egon", Level = UserLevel.Engineer };
             using (var form = new UserInfoForm { LoginUser = engineer, UserList = manager.UserList })
             {
+                List<string> shown = null;
+                bool stillOpen = false;
                 FormDriver.ShowDialog(form, () =>
                 {
                     Assert.Equal(new object[] { UserLevel.Engineer, UserLevel.Operator },
                         FormDriver.Field<ComboBox>(form, "comboBox_Level").Items.Cast<object>().ToArray());
+                    shown = MessageBoxCloser.Run(() =>
+                    {
+                        Fill(form, "7", "Ute", UserLevel.Engineer, "");
+                        FormDriver.Field<Button>(form, "button_OK").PerformClick();
+                    });
+                    stillOpen = form.Visible;
                     Fill(form, "8", "Otto", UserLevel.Operator, "");
                     FormDriver.Field<Button>(form, "button_OK").PerformClick();
                 });
 
+                Assert.Contains("Password needs 6 characters", shown.Single());
+                Assert.True(stillOpen);
                 Assert.Equal(UserLevel.Operator, form.CreateUser.Level);
                 Assert.Null(form.CreateUser.Password);
             }
@@ -307,6 +317,7 @@ namespace VELNELIN.CommonLib.Tests
         {
             var defects = new List<int>();
             var panels = new List<int>();
+            Assert.True(mPanel1.IsSelect);
             mMap.Edit = true;
             mMap.ShowMicDefectInfoDel = defects.Add;
             mMap.ShowPanelInfoDel = panels.Add;
