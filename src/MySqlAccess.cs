@@ -84,20 +84,25 @@ namespace VELNELIN.CommonLib
 
                 lock (mSync)
                 {
-                    mConnection = new MySqlConnection(mConnectString);
-                    mConnection.Open();
-                    string sql = "create database " + DataBaseName + ";";
-                    MySqlCommand command = new MySqlCommand(sql, mConnection);
-                    command.ExecuteNonQuery();
-                    mDataBaseName = DataBaseName;
+                    // A connection of its own, closed on any outcome, so an open database
+                    // connection stays as it is.
+                    using (MySqlConnection connection = new MySqlConnection(mConnectString))
+                    {
+                        connection.Open();
+                        string sql = "create database " + DataBaseName + ";";
+                        MySqlCommand command = new MySqlCommand(sql, connection);
+                        command.ExecuteNonQuery();
+                        mDataBaseName = DataBaseName;
 
-                    mConnection.Close();
+                        connection.Close();
+                    }
                 }
             }
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
                 mLog.WriteExceptionLog(e.Message);
+                Status = ResStatus.Error;
             }
             return Status;
         }
@@ -113,19 +118,24 @@ namespace VELNELIN.CommonLib
 
                 lock (mSync)
                 {
-                    mConnection = new MySqlConnection(mConnectString);
-                    mConnection.Open();
-                    string sql = "drop database " + DataBaseName + ";";
-                    MySqlCommand command = new MySqlCommand(sql, mConnection);
-                    command.ExecuteNonQuery();
-                    mDataBaseName = null;
+                    // A connection of its own, closed on any outcome, so an open database
+                    // connection stays as it is.
+                    using (MySqlConnection connection = new MySqlConnection(mConnectString))
+                    {
+                        connection.Open();
+                        string sql = "drop database " + DataBaseName + ";";
+                        MySqlCommand command = new MySqlCommand(sql, connection);
+                        command.ExecuteNonQuery();
+                        mDataBaseName = null;
 
-                    mConnection.Close();
+                        connection.Close();
+                    }
                 }
             }
             catch (Exception e)
             {
                 mLog.WriteExceptionLog(e.Message);
+                Status = ResStatus.Error;
             }
             return Status;
         }
@@ -142,6 +152,8 @@ namespace VELNELIN.CommonLib
             {
                 lock (mSync)
                 {
+                    if (mIsConnected)
+                        mConnection.Close();
                     mDataBaseName = DataBaseName;
                     mConnection = new
                         MySqlConnection(mConnectString + Password + "; Database = " + mDataBaseName);
@@ -177,6 +189,7 @@ namespace VELNELIN.CommonLib
             catch (Exception e)
             {
                 mLog.WriteExceptionLog(e.Message);
+                Status = ResStatus.Error;
             }
             return Status;
         }
@@ -195,6 +208,7 @@ namespace VELNELIN.CommonLib
             catch (Exception e)
             {
                 mLog.WriteErrorLog(e.Message);
+                Status = ResStatus.Error;
             }
             return Status;
         }
@@ -213,6 +227,7 @@ namespace VELNELIN.CommonLib
             catch (Exception e)
             {
                 mLog.WriteErrorLog(e.Message);
+                Status = ResStatus.Error;
             }
             return Status;
         }
@@ -240,6 +255,7 @@ namespace VELNELIN.CommonLib
             catch (Exception e)
             {
                 mLog.WriteExceptionLog(e.Message);
+                Status = ResStatus.Error;
             }
 
             return Status;
@@ -267,6 +283,7 @@ namespace VELNELIN.CommonLib
             catch (Exception e)
             {
                 mLog.WriteExceptionLog(e.Message);
+                Status = ResStatus.Error;
             }
             return Status;
         }
@@ -293,6 +310,7 @@ namespace VELNELIN.CommonLib
             catch (Exception e)
             {
                 mLog.WriteExceptionLog(e.Message);
+                Status = ResStatus.Error;
             }
             return Status;
         }
@@ -320,6 +338,7 @@ namespace VELNELIN.CommonLib
             catch (Exception e)
             {
                 mLog.WriteExceptionLog(e.Message);
+                Status = ResStatus.Error;
             }
             return Status;
         }
@@ -342,14 +361,17 @@ namespace VELNELIN.CommonLib
                     string sql = "select * from " + TableName;
 
                     MySqlCommand command = new MySqlCommand(sql, mConnection);
-                    MySqlDataReader reader = command.ExecuteReader();
-                    Table.Load(reader);
-                    reader.Close();
+                    using (MySqlDataReader reader = command.ExecuteReader())
+                    {
+                        Table.Load(reader);
+                        reader.Close();
+                    }
                 }
             }
             catch (Exception e)
             {
                 mLog.WriteExceptionLog(e.Message);
+                Status = ResStatus.Error;
             }
             return Status;
         }
@@ -378,22 +400,31 @@ namespace VELNELIN.CommonLib
 
                 lock (mSync)
                 {
+                    MySqlCommand command = new MySqlCommand();
+                    command.Connection = mConnection;
                     string Preps = " where ";
                     for (int i = 0; i < Option.Length; i++)
-                        Preps += Option[i] + " = " + KeyValue[i] + " and ";
+                    {
+                        string ParamName = "@KeyValue" + i.ToString();
+                        command.Parameters.AddWithValue(ParamName, KeyValue[i]);
+                        Preps += Option[i] + " = " + ParamName + " and ";
+                    }
 
                     string sql = "select * from " + TableName +
                                  (Option.Length > 0 ? Preps.Remove(Preps.Length - 5) : "") +
                                  " order by time desc limit " + RecordCnt.ToString();
-                    MySqlCommand command = new MySqlCommand(sql, mConnection);
-                    MySqlDataReader reader = command.ExecuteReader();
-                    Table.Load(reader);
-                    reader.Close();
+                    command.CommandText = sql;
+                    using (MySqlDataReader reader = command.ExecuteReader())
+                    {
+                        Table.Load(reader);
+                        reader.Close();
+                    }
                 }
             }
             catch (Exception e)
             {
                 mLog.WriteExceptionLog(e.Message);
+                Status = ResStatus.Error;
             }
             return Status;
         }
@@ -416,14 +447,17 @@ namespace VELNELIN.CommonLib
                     string sql = "select " + ColName + " from " + TableName;
 
                     MySqlCommand command = new MySqlCommand(sql, mConnection);
-                    MySqlDataReader reader = command.ExecuteReader();
-                    Table.Load(reader);
-                    reader.Close();
+                    using (MySqlDataReader reader = command.ExecuteReader())
+                    {
+                        Table.Load(reader);
+                        reader.Close();
+                    }
                 }
             }
             catch (Exception e)
             {
                 mLog.WriteExceptionLog(e.Message);
+                Status = ResStatus.Error;
             }
             return Status;
         }
@@ -466,14 +500,17 @@ namespace VELNELIN.CommonLib
 
                     string sql = "select * from " + TableName + Preps;
                     command.CommandText = sql;
-                    MySqlDataReader reader = command.ExecuteReader();
-                    Table.Load(reader);
-                    reader.Close();
+                    using (MySqlDataReader reader = command.ExecuteReader())
+                    {
+                        Table.Load(reader);
+                        reader.Close();
+                    }
                 }
             }
             catch (Exception e)
             {
                 mLog.WriteExceptionLog(e.Message);
+                Status = ResStatus.Error;
             }
             return Status;
         }
@@ -518,14 +555,17 @@ namespace VELNELIN.CommonLib
                     string sql = "select * from " + TableName + Preps +
                                                   "H  >= @MinValue and H <= @MaxValue";
                     command.CommandText = sql;
-                    MySqlDataReader reader = command.ExecuteReader();
-                    Table.Load(reader);
-                    reader.Close();
+                    using (MySqlDataReader reader = command.ExecuteReader())
+                    {
+                        Table.Load(reader);
+                        reader.Close();
+                    }
                 }
             }
             catch (Exception e)
             {
                 mLog.WriteExceptionLog(e.Message);
+                Status = ResStatus.Error;
             }
             return Status;
         }
@@ -572,6 +612,7 @@ namespace VELNELIN.CommonLib
             catch (Exception e)
             {
                 mLog.WriteExceptionLog(e.Message);
+                Status = ResStatus.Error;
             }
 
             return Status;

@@ -19,9 +19,21 @@ namespace VELNELIN.CommonLib.Tests
 
             Assert.Equal(ResStatus.OK, access.CreateDatabase("velnelin_access"));
             Assert.Equal(ResStatus.OK, access.Open("velnelin_access", ""));
+            // Creating a database leaves the open connection in use; a failure is reported.
+            Assert.Equal(ResStatus.OK, access.CreateDatabase("velnelin_other"));
+            Assert.Equal(ResStatus.Error, access.CreateDatabase("velnelin_other"));
             Assert.Equal(ResStatus.OK, access.CreateTable("defects", "(id int, name varchar(20), time datetime, H double)"));
+            Assert.Equal(ResStatus.Error, access.CreateTable("defects", "(id int)"));
+            Assert.Equal(ResStatus.Error, access.CommitTrans());
+            Assert.Equal(ResStatus.OK, access.BeginTrans());
+            Assert.Equal(ResStatus.Error, access.BeginTrans());
             Assert.Equal(ResStatus.OK, access.WriteData("defects", "(1, 'scratch', '2026-01-01 10:00:00', 1.5)"));
+            Assert.Equal(ResStatus.Error, access.WriteData("defects", "(3, 'short row')"));
+            Assert.Equal(ResStatus.OK, access.CommitTrans());
+            Assert.Equal(ResStatus.Error, access.CommitTrans());
             Assert.Equal(ResStatus.OK, access.WriteData("defects", "(2, 'dent', '2026-01-02 10:00:00', 4.5)"));
+            Assert.Equal(ResStatus.Error, access.ReadData("missing", out DataTable missing));
+            Assert.Empty(missing.Rows);
 
             Assert.Equal(ResStatus.OK, access.ReadData("defects", out DataTable all));
             Assert.Equal(2, all.Rows.Count);
@@ -31,7 +43,7 @@ namespace VELNELIN.CommonLib.Tests
             Assert.Equal("dent", byId.Rows.Cast<DataRow>().Single()["name"]);
             Assert.Equal(ResStatus.OK, access.ReadData("defects", new string[0], new string[0], 1, out DataTable newest));
             Assert.Equal("dent", newest.Rows.Cast<DataRow>().Single()["name"]);
-            Assert.Equal(ResStatus.OK, access.ReadData("defects", new[] { "name", "id" }, new[] { "'scratch'", "1" }, 1, out newest));
+            Assert.Equal(ResStatus.OK, access.ReadData("defects", new[] { "name", "id" }, new[] { "scratch", "1" }, 1, out newest));
             Assert.Equal(1, newest.Rows.Cast<DataRow>().Single()["id"]);
             Assert.Equal(ResStatus.OK, access.ReadData("defects", new[] { "name" }, new[] { "scratch" }, "1", "2", out DataTable inRange));
             Assert.Equal(1, inRange.Rows.Cast<DataRow>().Single()["id"]);
@@ -51,6 +63,7 @@ namespace VELNELIN.CommonLib.Tests
             Assert.Equal(ResStatus.OK, access.Close());
             Assert.Equal(ResStatus.OpFailed, access.ReadData("defects", out _));
             Assert.Equal(ResStatus.OK, access.DeleteDatabase("velnelin_access"));
+            Assert.Equal(ResStatus.OK, access.DeleteDatabase("velnelin_other"));
             Assert.Equal(ResStatus.ParamErr, access.Open("velnelin_access", ""));
         }
 
