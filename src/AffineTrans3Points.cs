@@ -57,8 +57,7 @@ namespace VELNELIN.CommonLib
             double yp3 = TargetPoint3.Y;
 
             // D is twice the signed area of the source triangle; collinear or repeated source
-            // points make it zero, and the divisions below then yield infinity or NaN with no
-            // error returned.
+            // points make it zero, and no matrix exists.
             double D = x1 * (y3 - y2) + x2 * (y1 - y3) + x3 * (y2 - y1);
 
             // Cramer's rule solution of x' = A11*x + A12*y + A13 through the three pairs; e.g.
@@ -74,6 +73,12 @@ namespace VELNELIN.CommonLib
             // The reverse matrix is solved separately from the target triangle, so collinear
             // target points make D2 zero in the same way.
             double D2 = xp1 * (yp3 - yp2) + xp2 * (yp1 - yp3) + xp3 * (yp2 - yp1);
+            if (D == 0 || D2 == 0)
+            {
+                // No matrix is left in use; the transforms refuse until a valid generation.
+                mHasMatrix = false;
+                return ResStatus.ParamErr;
+            }
 
             A11_I2C = (yp1 * (x2 - x3) + yp2 * (x3 - x1) + yp3 * (x1 - x2)) / D2;
             A12_I2C = (xp1 * (x3 - x2) + xp2 * (x1 - x3) + xp3 * (x2 - x1)) / D2;
@@ -82,8 +87,6 @@ namespace VELNELIN.CommonLib
             A13_I2C = (xp1 * (yp3 * x2 - yp2 * x3) + xp2 * (yp1 * x3 - yp3 * x1) + xp3 * (yp2 * x1 - yp1 * x2)) / D2;
             A23_I2C = (xp1 * (yp3 * y2 - yp2 * y3) + xp2 * (yp1 * y3 - yp3 * y1) + xp3 * (yp2 * y1 - yp1 * y2)) / D2;
 
-            // Set even when D or D2 was zero, so later transforms return OK with non-finite
-            // results.
             mHasMatrix = true;
             return ResStatus.OK;
         }

@@ -85,6 +85,8 @@ namespace VELNELIN.CommonLib
             mWorkThreadRun = true;
 
             mWorkThread = new Thread( new ThreadStart(WorkThreadFunc));
+            // A background thread, so a program that never calls Close can still end.
+            mWorkThread.IsBackground = true;
             mWorkThread.Start();
 
             mLoger = EldanorLog.GetInstance();

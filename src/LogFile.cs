@@ -73,16 +73,23 @@ namespace VELNELIN.CommonLib
         {
 
             sEventLogger.Fatal(strLog);
-            if (mShowUI && mUIMessageQueue != null && mUIMessageQueue.Count < 64)
-                mUIMessageQueue.Enqueue(System.DateTime.Now.ToString("hh-mm-ss:fff ") + strLog);
+            // Both writers share the queue, so each change holds one lock.
+            lock (mLogLocker)
+            {
+                if (mShowUI && mUIMessageQueue != null && mUIMessageQueue.Count < 64)
+                    mUIMessageQueue.Enqueue(System.DateTime.Now.ToString("HH-mm-ss:fff ") + strLog);
+            }
 
         }
 
         public void WriteExceptionLog(string strLog)
         {
             sExceptionLogger.Fatal(strLog);
-            if (mShowUI && mUIMessageQueue != null && mUIMessageQueue.Count < 64)
-                mUIMessageQueue.Enqueue(System.DateTime.Now.ToString("hh-mm-ss:fff ") + strLog);
+            lock (mLogLocker)
+            {
+                if (mShowUI && mUIMessageQueue != null && mUIMessageQueue.Count < 64)
+                    mUIMessageQueue.Enqueue(System.DateTime.Now.ToString("HH-mm-ss:fff ") + strLog);
+            }
         }
     }
 
@@ -135,7 +142,7 @@ namespace VELNELIN.CommonLib
             mLogger.WriteEventLog(strLog);
             if (mDelRefreshEvent != null)
             {
-                mDelRefreshEvent(System.DateTime.Now.ToString("hh-mm-ss:fff ") + strLog);
+                mDelRefreshEvent(System.DateTime.Now.ToString("HH-mm-ss:fff ") + strLog);
             }
         }
 
@@ -144,7 +151,7 @@ namespace VELNELIN.CommonLib
             mLogger.WriteExceptionLog(strLog);
             if (mDelRefreshException != null)
             {
-                mDelRefreshException(System.DateTime.Now.ToString("hh-mm-ss:fff ") + strLog);
+                mDelRefreshException(System.DateTime.Now.ToString("HH-mm-ss:fff ") + strLog);
             }
 
         }

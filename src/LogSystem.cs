@@ -92,10 +92,13 @@ namespace VELNELIN.CommonLib
         /// </summary>
         public void Clear()
         {
-            m_TotalMessageQueue.Clear();
-            m_InfoQueue.Clear();
-            m_WarningQueue.Clear();
-            m_AlarmQueue.Clear();
+            lock (m_Sync)
+            {
+                m_TotalMessageQueue.Clear();
+                m_InfoQueue.Clear();
+                m_WarningQueue.Clear();
+                m_AlarmQueue.Clear();
+            }
         }
 
         /// <summary>
@@ -125,13 +128,17 @@ namespace VELNELIN.CommonLib
         /// <param name="strLog">日志信息</param>
         public void AddTotalMessage(string strLog)
         {
-            // Keeps at most 1000 entries by dropping the oldest before adding.
-            if (m_TotalMessageQueue.Count >= 1000)
+            // Keeps at most 1000 entries by dropping the oldest before adding. The queues are
+            // shared by every thread that logs, so each change holds the lock.
+            lock (m_Sync)
             {
-                m_TotalMessageQueue.Dequeue();
-            }
+                if (m_TotalMessageQueue.Count >= 1000)
+                {
+                    m_TotalMessageQueue.Dequeue();
+                }
 
-            m_TotalMessageQueue.Enqueue(DateTime.Now.ToString("HH-mm-ss:fff ") + strLog);
+                m_TotalMessageQueue.Enqueue(DateTime.Now.ToString("HH-mm-ss:fff ") + strLog);
+            }
             ShowMessageEvent?.Invoke(this, strLog);
         }
 
@@ -143,12 +150,15 @@ namespace VELNELIN.CommonLib
         {
             // The info, warning and alarm queues each keep at most 100 entries.
             m_InfoLogger.Info(strLog);
-            if (m_InfoQueue.Count >= 100)
+            lock (m_Sync)
             {
-                m_InfoQueue.Dequeue();
+                if (m_InfoQueue.Count >= 100)
+                {
+                    m_InfoQueue.Dequeue();
+                }
+                string strDebugLog = DateTime.Now.ToString("HH-mm-ss:fff ") + strLog;
+                m_InfoQueue.Enqueue(strDebugLog);
             }
-            string strDebugLog = DateTime.Now.ToString("HH-mm-ss:fff ") + strLog;
-            m_InfoQueue.Enqueue(strDebugLog);
             // The general message event is raised for every level through AddTotalMessage, in
             // addition to the level-specific event.
             AddTotalMessage(strLog);
@@ -161,12 +171,15 @@ namespace VELNELIN.CommonLib
         public void WriteWarningLog(string strLog)
         {
             m_WarningLogger.Info(strLog);
-            if (m_WarningQueue.Count >= 100)
+            lock (m_Sync)
             {
-                m_WarningQueue.Dequeue();
+                if (m_WarningQueue.Count >= 100)
+                {
+                    m_WarningQueue.Dequeue();
+                }
+                string strWarningLog = DateTime.Now.ToString("HH-mm-ss:fff ") + strLog;
+                m_WarningQueue.Enqueue(strWarningLog);
             }
-            string strWarningLog = DateTime.Now.ToString("HH-mm-ss:fff ") + strLog;
-            m_WarningQueue.Enqueue(strWarningLog);
             AddTotalMessage(strLog);
             // Handlers receive the raw text without the time stamp.
             ShowWarningEvent?.Invoke(this, strLog);
@@ -179,12 +192,15 @@ namespace VELNELIN.CommonLib
         public void WriteAlarmLog(string strLog)
         {
             m_AlarmLogger.Info(strLog);
-            if (m_AlarmQueue.Count >= 100)
+            lock (m_Sync)
             {
-                m_AlarmQueue.Dequeue();
+                if (m_AlarmQueue.Count >= 100)
+                {
+                    m_AlarmQueue.Dequeue();
+                }
+                var strAlarmLog = DateTime.Now.ToString("HH-mm-ss:fff ") + strLog;
+                m_AlarmQueue.Enqueue(strAlarmLog);
             }
-            var strAlarmLog = DateTime.Now.ToString("HH-mm-ss:fff ") + strLog;
-            m_AlarmQueue.Enqueue(strAlarmLog);
             AddTotalMessage(strLog);
             ShowAlarmEvent?.Invoke(this, strLog);
         }

@@ -228,6 +228,8 @@ namespace VELNELIN.CommonLib
                 Destiny = null;
                 return false;
             }
+            // The sort runs on a copy, so the caller's array keeps its order.
+            Source = (byte[])Source.Clone();
             Destiny = new byte[Source.Length];
             int i, j;
             byte temp;
@@ -278,6 +280,8 @@ namespace VELNELIN.CommonLib
                 Destiny = null;
                 return false;
             }
+            // The sort runs on a copy, so the caller's array keeps its order.
+            Source = (int[])Source.Clone();
             Destiny = new int[Source.Length];
             int i, j, temp;
             if (Ascend == true)
@@ -327,6 +331,8 @@ namespace VELNELIN.CommonLib
                 Destiny = null;
                 return false;
             }
+            // The sort runs on a copy, so the caller's array keeps its order.
+            Source = (long[])Source.Clone();
             Destiny = new long[Source.Length];
             int i, j;
             long temp;
@@ -377,6 +383,8 @@ namespace VELNELIN.CommonLib
                 Destiny = null;
                 return false;
             }
+            // The sort runs on a copy, so the caller's array keeps its order.
+            Source = (double[])Source.Clone();
             Destiny = new double[Source.Length];
             int i, j;
             double temp;
@@ -437,6 +445,8 @@ namespace VELNELIN.CommonLib
                 Destiny = null;
                 return false;
             }
+            // The sort runs on a copy, so the caller's array keeps its order.
+            Source = (double[])Source.Clone();
             Destiny = new double[Source.Length];
             int i, j;
             double[][] Temp = new double[Interval][];
@@ -504,7 +514,7 @@ namespace VELNELIN.CommonLib
         /// <param name="Destiny">搜尋的最大值</param>
         public bool MaxArray(int[] Source, out int Destiny)
         {
-            if (Source == null)
+            if (Source == null || Source.Length == 0)
             {
                 Destiny = 0;
                 return false;
@@ -528,7 +538,7 @@ namespace VELNELIN.CommonLib
         /// <param name="Destiny">搜尋的最大值</param>
         public bool MaxArray(byte[] Source, out byte Destiny)
         {
-            if (Source == null)
+            if (Source == null || Source.Length == 0)
             {
                 Destiny = 0;
                 return false;
@@ -552,7 +562,7 @@ namespace VELNELIN.CommonLib
         /// <param name="Destiny">搜尋的最大值</param>
         public bool MaxArray(long[] Source, out long Destiny)
         {
-            if (Source == null)
+            if (Source == null || Source.Length == 0)
             {
                 Destiny = 0;
                 return false;
@@ -576,7 +586,7 @@ namespace VELNELIN.CommonLib
         /// <param name="Destiny">搜尋的最大值</param>
         public bool MaxArray(double[] Source, out double Destiny)
         {
-            if (Source == null)
+            if (Source == null || Source.Length == 0)
             {
                 Destiny = 0;
                 return false;
@@ -600,7 +610,7 @@ namespace VELNELIN.CommonLib
         /// <param name="Destiny">搜尋的最小值</param>
         public bool MinArray(int[] Source, out int Destiny)
         {
-            if (Source == null)
+            if (Source == null || Source.Length == 0)
             {
                 Destiny = 0;
                 return false;
@@ -624,7 +634,7 @@ namespace VELNELIN.CommonLib
         /// <param name="Destiny">搜尋的最小值</param>
         public bool MinArray(byte[] Source, out byte Destiny)
         {
-            if (Source == null)
+            if (Source == null || Source.Length == 0)
             {
                 Destiny = 0;
                 return false;
@@ -648,7 +658,7 @@ namespace VELNELIN.CommonLib
         /// <param name="Destiny">搜尋的最小值</param>
         public bool MinArray(long[] Source, out long Destiny)
         {
-            if (Source == null)
+            if (Source == null || Source.Length == 0)
             {
                 Destiny = 0;
                 return false;
@@ -672,7 +682,7 @@ namespace VELNELIN.CommonLib
         /// <param name="Destiny">搜尋的最小值</param>
         public bool MinArray(double[] Source, out double Destiny)
         {
-            if (Source == null)
+            if (Source == null || Source.Length == 0)
             {
                 Destiny = 0;
                 return false;

@@ -24,6 +24,12 @@ namespace VELNELIN.CommonLib.Tests
             Assert.Equal(ResStatus.OK, trans.ReverseTransformPoint(target, out PointD back));
             Assert.Equal(3, back.X, 9);
             Assert.Equal(4, back.Y, 9);
+
+            // Points on one line give no matrix.
+            Assert.Equal(ResStatus.ParamErr, trans.GenMatrixTrans(P(0, 0), P(1, 1), P(2, 2), P(10, 20), P(12, 20), P(10, 22)));
+            Assert.Equal(ResStatus.ParamErr, trans.TransformPoint(P(3, 4), out _));
+            Assert.Equal(ResStatus.ParamErr, trans.GenMatrixTrans(P(0, 0), P(1, 0), P(0, 1), P(10, 20), P(10, 20), P(10, 22)));
+            Assert.Equal(ResStatus.ParamErr, trans.ReverseTransformPoint(P(3, 4), out _));
         }
 
         [Fact]

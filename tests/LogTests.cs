@@ -105,6 +105,53 @@ namespace VELNELIN.CommonLib.Tests
         }
 
         [Fact]
+        public void ThreadsLoggingTogetherKeepTheQueuesWhole()
+        {
+            LogSystem system = LogSystem.GetInstance();
+            EldanorLog log = EldanorLog.GetInstance();
+            var errors = new List<Exception>();
+            var counts = new List<int>();
+            system.Clear();
+            log.ShowUI = true;
+            try
+            {
+                for (int round = 0; round < 50; round++)
+                {
+                    log.EventMessageQueue.Clear();
+                    var threads = Enumerable.Range(0, 4).Select(t => new System.Threading.Thread(() =>
+                    {
+                        try
+                        {
+                            for (int i = 0; i < 100; i++)
+                            {
+                                system.WriteInfoLog("thread " + t);
+                                log.WriteEventLog("thread " + t);
+                            }
+                        }
+                        catch (Exception e)
+                        {
+                            lock (errors) errors.Add(e);
+                        }
+                    })).ToList();
+                    threads.ForEach(thread => thread.Start());
+                    threads.ForEach(thread => thread.Join());
+                    counts.Add(log.EventMessageQueue.Count(entry => entry != null));
+                }
+            }
+            finally
+            {
+                log.ShowUI = false;
+            }
+
+            Assert.Empty(errors);
+            Assert.All(counts, count => Assert.Equal(64, count));
+            Assert.Equal(100, system.InfoQueue.Count(entry => entry != null));
+            Assert.Equal(1000, system.TotalMessageQueue.Count(entry => entry != null));
+            system.Clear();
+            log.EventMessageQueue.Clear();
+        }
+
+        [Fact]
         public void SettingDirectoryMovesTheSystemLogIntoANewFolder()
         {
             LogSystem log = LogSystem.GetInstance();

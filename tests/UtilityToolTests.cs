@@ -103,6 +103,8 @@ namespace VELNELIN.CommonLib.Tests
             Assert.True(mTool.MinArray(new byte[] { 7, 3, 5 }, out byte minB));
             Assert.Equal(3, minB);
             Assert.False(mTool.MaxArray((long[])null, out long _));
+            Assert.False(mTool.MaxArray(new int[0], out int _));
+            Assert.False(mTool.MinArray(new double[0], out double _));
         }
 
         [Fact]
