@@ -133,7 +133,10 @@ namespace VELNELIN.CommonLib
                     }
                     else if ((str.Trim().Substring(0, 1)).ToUpper() == "D")
                     {
-                        string name = str.Substring(54).Trim();
+                        // The name is the ninth field of a Unix listing line, whatever the
+                        // column widths.
+                        string[] fields = str.Split(new char[] { ' ' }, 9, StringSplitOptions.RemoveEmptyEntries);
+                        string name = fields[fields.Length - 1].Trim();
                         if ((name != ".") && (name != ".."))
                         {
                             SubDirs += name + ",";
@@ -374,6 +377,8 @@ namespace VELNELIN.CommonLib
         {
             ResStatus Status = ResStatus.OK;
             FileInfo fileInfo = new FileInfo(LocalFile);
+            FileStream fileStream = null;
+            Stream stream = null;
 
             if ((CurrentDir == "Root") || (CurrentDir == "root"))
                 CurrentDir = "";
@@ -390,9 +395,9 @@ namespace VELNELIN.CommonLib
               
                 int BufferLength = 2048;
                 byte[] buffer = new byte[BufferLength];
-                FileStream fileStream = fileInfo.OpenRead();
+                fileStream = fileInfo.OpenRead();
 
-                Stream stream = ftpWebRequest.GetRequestStream();
+                stream = ftpWebRequest.GetRequestStream();
                 int contentLen = fileStream.Read(buffer, 0, BufferLength);
                 
                 while (contentLen > 0)
@@ -413,6 +418,10 @@ namespace VELNELIN.CommonLib
             }
             catch (Exception exp)
             {
+                if (stream != null)
+                    stream.Close();
+                if (fileStream != null)
+                    fileStream.Close();
                 mLogger.WriteExceptionLog(exp.Message);
                 Status = ResStatus.Error;
             }
@@ -427,20 +436,22 @@ namespace VELNELIN.CommonLib
         public ResStatus Download(string CurrentDir, string ServerFile, string LocalFile)
         {
             ResStatus Status = ResStatus.OK;
+            FileStream fileStream = null;
+            FtpWebResponse ftpWebResponse = null;
 
             try
             {
                 if ((CurrentDir == "Root") || (CurrentDir == "root"))
                     CurrentDir = "";
 
-                FileStream fileStream = new FileStream(LocalFile, FileMode.Create);
+                fileStream = new FileStream(LocalFile, FileMode.Create);
                 Uri uri = new Uri(mFtpURI + CurrentDir + "/" + ServerFile);
                 FtpWebRequest ftpWebRequest = (FtpWebRequest)FtpWebRequest.Create(uri);
                 ftpWebRequest.Method = WebRequestMethods.Ftp.DownloadFile;
                 ftpWebRequest.UseBinary = true;
                 ftpWebRequest.Credentials = new NetworkCredential(mFtpUserID, mFtpPassword);
 
-                FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
+                ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
 
                 if ((ftpWebResponse.StatusCode != FtpStatusCode.OpeningData) && (ftpWebResponse.StatusCode != FtpStatusCode.DataAlreadyOpen))
                 {
@@ -467,6 +478,10 @@ namespace VELNELIN.CommonLib
             }
             catch (Exception exp)
             {
+                if (fileStream != null)
+                    fileStream.Close();
+                if (ftpWebResponse != null)
+                    ftpWebResponse.Close();
                 mLogger.WriteExceptionLog(exp.Message);
                 Status = ResStatus.Error;
             }

@@ -62,6 +62,9 @@ namespace VELNELIN.CommonLib.Tests
                 Assert.Equal(ResStatus.OK, ftp.ReName("Root", "a.txt", "c.txt"));
                 Assert.Equal(ResStatus.OK, ftp.FileExist("Root", "a.txt", out fileExists));
                 Assert.False(fileExists);
+                // A failed download leaves the local file free.
+                Assert.Equal(ResStatus.Error, ftp.Download("Root", "missing.txt", download));
+                File.WriteAllText(download, "");
                 Assert.Equal(ResStatus.OK, ftp.Download("Root", "c.txt", download));
                 Assert.Equal("inspection result 42", File.ReadAllText(download));
 
@@ -95,6 +98,17 @@ namespace VELNELIN.CommonLib.Tests
             {
                 File.Delete(upload);
             }
+        }
+
+        [Fact]
+        public void FolderNamesAreReadWhateverTheListingColumns()
+        {
+            // pure-ftpd's listing columns are wider than pyftpdlib's.
+            FtpAccess ftp = Connect("VELNELIN_FTP_SIZE_PORT");
+            Assert.Equal(ResStatus.OK, ftp.CreateDirectory("Root", "wide"));
+            Assert.Equal(ResStatus.OK, ftp.GetSubDirectory("Root", out string[] dirs));
+            Assert.Equal(new[] { "wide" }, dirs);
+            Assert.Equal(ResStatus.OK, ftp.RemoveDirectory("wide"));
         }
 
         [Fact]
