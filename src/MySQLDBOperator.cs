@@ -64,9 +64,9 @@ namespace VELNELIN.CommonLib
                 if (sqlConnection != null && sqlConnection.State !=  ConnectionState.Closed ) sqlConnection.Close();
                 
             }
-            catch (Exception exp)
+            catch (Exception)
             {
-                throw exp;
+                // An exception leaving a finalizer ends the process, so a failed close stops here.
             }
         }
 
@@ -275,7 +275,7 @@ namespace VELNELIN.CommonLib
             catch (Exception exp)
             {
                 string strlog = strSql + " Parameters ";
-                for (int i = 0; i < strParams.Length; i++)
+                for (int i = 0; strParams != null && i < strParams.Length; i++)
                 {
                     strlog += " Name:" + strParams[i] + " Value:" + strValues[i];
                 }
@@ -338,9 +338,9 @@ namespace VELNELIN.CommonLib
             catch (Exception exp)
             {
                 string strlog = strSql + " Parameters ";
-                for (int j = 0; j < strValues.GetLength(0); j++)
+                for (int j = 0; strValues != null && j < strValues.GetLength(0); j++)
                 {
-                    for (int i = 0; i < strParams.Length; i++)
+                    for (int i = 0; strParams != null && i < strParams.Length; i++)
                     {
                         strlog += " Name:" + strParams[i] + " Value:" + strValues[j, i];
                     }
@@ -764,6 +764,9 @@ namespace VELNELIN.CommonLib
                     sqlCommand.Transaction = sqlTransaction;
                 }
                 MySqlDataAdapter sqlda = new MySqlDataAdapter();
+                // The adapter leaves the rows it sends pending; they are accepted below only once
+                // the whole write has gone through, so a rolled-back write can be repeated.
+                sqlda.AcceptChangesDuringUpdate = false;
                 // Deletes go in reverse table order and inserts and updates in forward order. When
                 // tables are ordered parent before child, child rows are removed before their
                 // parents and parents are inserted before their children.
@@ -863,6 +866,9 @@ namespace VELNELIN.CommonLib
                     sqlCommand.Transaction = sqlTransaction;
                 }
                 MySqlDataAdapter sqlda = new MySqlDataAdapter();
+                // The adapter leaves the rows it sends pending; they are accepted below only once
+                // the whole write has gone through, so a rolled-back write can be repeated.
+                sqlda.AcceptChangesDuringUpdate = false;
                 fixedSql = " select ";
                 for (int j = 0; j < dataTable.Columns.Count; j++)
                 {
@@ -930,6 +936,9 @@ namespace VELNELIN.CommonLib
                     sqlCommand.Transaction = sqlTransaction;
                 }
                 MySqlDataAdapter sqlda = new MySqlDataAdapter();
+                // The adapter leaves the rows it sends pending; they are accepted below only once
+                // the whole write has gone through, so a rolled-back write can be repeated.
+                sqlda.AcceptChangesDuringUpdate = false;
                 fixedSql = " select ";
                 for (int j = 0; j < dataTable.Columns.Count; j++)
                 {
@@ -947,6 +956,8 @@ namespace VELNELIN.CommonLib
                 DataRow[] Ros = dataTable.Select(selectFilter, "", DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent);
 
                 sqlda.Update(Ros);
+                foreach (DataRow row in Ros)
+                    row.AcceptChanges();
                 if (!inTransaction)
                 {
                     sqlTransaction.Commit();

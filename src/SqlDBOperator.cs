@@ -133,13 +133,13 @@ namespace VELNELIN.CommonLib
             if (strParams != null)
             {
                 string strParamName;
-                System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
+                System.Text.Encoding encoding = new System.Text.UTF8Encoding();
                 for (int loopIndex = 0; loopIndex < strParams.Length; loopIndex++)
                 {
                     // A name carrying the "(TEXT)" marker is sent as binary. The marker is
-                    // stripped from the name, and the value's text is encoded as ASCII bytes, so
-                    // any non-ASCII character becomes '?'. For example, "Body(TEXT)" becomes
-                    // "@Body".
+                    // stripped from the name, and the value's text is encoded as UTF-8 bytes, so
+                    // ASCII text keeps its bytes and other characters are kept whole. For example,
+                    // "Body(TEXT)" becomes "@Body".
                     if (strParams[loopIndex].IndexOf("(TEXT)") >= 0)
                     {
                         strParamName = strParams[loopIndex].Replace("(TEXT)", "");
@@ -650,6 +650,9 @@ namespace VELNELIN.CommonLib
 
                 // 创建辅助对象
                 SqlDataAdapter adpt = new SqlDataAdapter();
+                // The adapter leaves the rows it sends pending; they are accepted below only once
+                // the whole write has gone through, so a rolled-back write can be repeated.
+                adpt.AcceptChangesDuringUpdate = false;
                 // 先执行的条件,其实来说就是先执行那些已经被删除的数据..
                 for (int i = dataSet.Tables.Count - 1; i >= 0; i--)
                 {
@@ -763,6 +766,9 @@ namespace VELNELIN.CommonLib
                 }
                 // 创建辅助对象
                 SqlDataAdapter adpt = new SqlDataAdapter();
+                // The adapter leaves the rows it sends pending; they are accepted below only once
+                // the whole write has gone through, so a rolled-back write can be repeated.
+                adpt.AcceptChangesDuringUpdate = false;
                 str = " select ";
                 for (int j = 0; j < dataTable.Columns.Count; j++)
                 {
@@ -840,6 +846,9 @@ namespace VELNELIN.CommonLib
                 }
                 // 创建辅助对象
                 SqlDataAdapter adpt = new SqlDataAdapter();
+                // The adapter leaves the rows it sends pending; they are accepted below only once
+                // the whole write has gone through, so a rolled-back write can be repeated.
+                adpt.AcceptChangesDuringUpdate = false;
                 str = " select ";
                 for (int j = 0; j < dataTable.Columns.Count; j++)
                 {
@@ -855,6 +864,8 @@ namespace VELNELIN.CommonLib
                 SqlCommandBuilder cmdbldr = new SqlCommandBuilder(adpt);
                 DataRow[] aa = dataTable.Select(selectFilter, "", DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent);
                 adpt.Update(aa);
+                foreach (DataRow row in aa)
+                    row.AcceptChanges();
                 //假如不使用事务,此处提交事务没有参考意义
                 if (!inTransaction)
                 {

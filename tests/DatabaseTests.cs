@@ -137,6 +137,18 @@ namespace VELNELIN.CommonLib.Tests
             object[] outputs = { "total" };
             db.ExeStoreProc(new[] { "minqty" }, new object[] { 7 }, "parts_total", ref outputs);
             Assert.Equal("139", outputs[0]);
+
+            // A write that fails in its second pass keeps every pending change, the delete of the
+            // first pass included, so it can be repeated.
+            set = db.ExeSqlForDataSet("select id, code, qty from parts order by id");
+            set.Tables[0].TableName = "parts";
+            set.Tables[0].Rows[2].Delete();
+            DataRow duplicate = set.Tables[0].Rows.Add(1, "L", 1);
+            Assert.ThrowsAny<System.Exception>(() => db.UpdateByDataSet(set));
+            Assert.Equal(2, set.Tables[0].GetChanges().Rows.Count);
+            duplicate["id"] = 6;
+            Assert.True(db.UpdateByDataSet(set));
+            Assert.Equal("1 51; 3 71; 5 9; 6 1", Text(db.ExeSqlForArray("select id, qty from parts order by id")));
             db.Close();
 
             server.ExeSql("drop database velnelin_ops");
