@@ -189,7 +189,16 @@ namespace VELNELIN.CommonLib
                 if (m_IsConnect)
                 {
                     // Both directions are shut down before Close so the peer sees an orderly end.
-                    m_ClientSocket.Shutdown(SocketShutdown.Both);
+                    // Shutdown throws once the peer has reset the link; the socket is closed all
+                    // the same.
+                    try
+                    {
+                        m_ClientSocket.Shutdown(SocketShutdown.Both);
+                    }
+                    catch (Exception e)
+                    {
+                        m_Logger.WriteErrorLog(e.Message);
+                    }
                     m_ClientSocket.Close();
                     if (m_ReceiveThread != null)
                     {
@@ -234,6 +243,10 @@ namespace VELNELIN.CommonLib
             {
                 // 等待资源释放
                 m_SendMutex.WaitOne();
+                // Bytes left from an earlier reply, one too long for a read or one that came after
+                // its timeout, are dropped so they are not taken as this request's reply.
+                while (m_ClientSocket.Available > 0)
+                    m_ClientSocket.Receive(m_SocketReceiveBuffer);
                 m_Logger.WriteEventLog("Client send data length is " + length.ToString());
                 // 以1024个字节为单位递循环发送消息
                 while (length > m_BuffLen)
@@ -258,8 +271,6 @@ namespace VELNELIN.CommonLib
                 // The reply is read while the mutex is still held, so a second request cannot take
                 // its reply.
                 ResStatus eRec = ReceiveNetData(out recBuff , out recLen ,timeOut);
-                // On an exception the mutex is never released, but Mutex is reentrant for the same
-                // thread.
                 m_SendMutex.ReleaseMutex();
                 if (eRec == ResStatus.OK)
                 {
@@ -274,10 +285,11 @@ namespace VELNELIN.CommonLib
             catch (Exception e)
             {
                 // Any socket error drops the connection and swaps in a fresh unconnected socket;
-                // Connect must be called again.
+                // Connect must be called again. The mutex taken for the send is given back.
                 m_IsConnect = false;
                 m_ClientSocket.Close();
                 m_ClientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                m_SendMutex.ReleaseMutex();
                 eRet = ResStatus.OpFailed;
                 m_Logger.WriteErrorLog(e.Message);
             }
@@ -343,6 +355,7 @@ namespace VELNELIN.CommonLib
                 m_IsConnect = false;
                 m_ClientSocket.Close();
                 m_ClientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                m_SendMutex.ReleaseMutex();
                 eRet = ResStatus.OpFailed;
                 m_Logger.WriteErrorLog(e.Message);
             }
@@ -380,13 +393,17 @@ namespace VELNELIN.CommonLib
                         // calls.
                         int num = m_ClientSocket.Receive(m_SocketReceiveBuffer);
                         m_Logger.WriteEventLog("Client receive data length is " + num.ToString());
-                        // Zero bytes means the peer closed; reconnecting on the same socket here
-                        // throws, which returns ExceptionErr.
+                        // Zero bytes means the peer closed; the link is made again on a fresh
+                        // socket, since a closed one cannot reconnect. If that fails, ExceptionErr
+                        // is returned and Connect starts from the fresh socket.
                         if (num <= 0)
                         {
                             m_IsConnect = false;
                             IPAddress ip = IPAddress.Parse(m_IpAddr);
+                            m_ClientSocket.Close();
+                            m_ClientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                             m_ClientSocket.Connect(new IPEndPoint(ip, m_Port));
+                            m_IsConnect = true;
 
                             eRet = ResStatus.DeviceInvalid;
                             return eRet;
@@ -459,6 +476,9 @@ namespace VELNELIN.CommonLib
                     m_Logger.WriteExceptionLog(e.Message);
                 }
                 m_ClientSocket.Close();
+                // As in Close, the next Connect makes a fresh socket.
+                m_ClientSocket = null;
+                m_IsConnect = false;
             }
             // Signals the receive event so a thread waiting on it is released.
             m_ReceiveEvent.Set();

@@ -189,14 +189,19 @@ namespace VELNELIN.CommonLib
         public ResStatus SendNoWait(string strData)
         {
             ResStatus eRet = ResStatus.OK;
-            // The result of the timed wait is ignored, so the write goes ahead even if the mutex
-            // was not taken; ReleaseMutex then throws when this thread does not own it.
-            m_SendMutex.WaitOne(500);
+            // Another send that keeps the port past the wait makes this one give up.
+            if (m_SendMutex.WaitOne(500) == false)
+                return ResStatus.IsBusying;
 
             m_Logger.WriteEventLog("Com send value " + strData);
-            m_SerialPort.WriteLine(strData);
-
-            m_SendMutex.ReleaseMutex();
+            try
+            {
+                m_SerialPort.WriteLine(strData);
+            }
+            finally
+            {
+                m_SendMutex.ReleaseMutex();
+            }
             return eRet;
         }
         /// <summary>
@@ -208,7 +213,8 @@ namespace VELNELIN.CommonLib
         public ResStatus SendNoWait(char[] dataBuff, int length)
         {
             ResStatus eRet = ResStatus.OK;
-            m_SendMutex.WaitOne(500);
+            if (m_SendMutex.WaitOne(500) == false)
+                return ResStatus.IsBusying;
 
             // Each char is cut to its low byte only for the hex log text; the port writes the
             // chars themselves.
@@ -219,9 +225,14 @@ namespace VELNELIN.CommonLib
             }
             string strHex = ByteToHex(array);
             m_Logger.WriteEventLog("Com send value " + strHex);
-            m_SerialPort.Write(dataBuff, 0, length);
-
-            m_SendMutex.ReleaseMutex();
+            try
+            {
+                m_SerialPort.Write(dataBuff, 0, length);
+            }
+            finally
+            {
+                m_SendMutex.ReleaseMutex();
+            }
             return eRet;
         }
         /// <summary>
@@ -233,15 +244,22 @@ namespace VELNELIN.CommonLib
         public ResStatus SendNoWait(byte[] dataBuff, int length)
         {
             ResStatus eRet = ResStatus.OK;
-            m_SendMutex.WaitOne(500);
+            if (m_SendMutex.WaitOne(500) == false)
+                return ResStatus.IsBusying;
 
             // The whole array is logged even when length covers only part of it.
             string strHex = ByteToHex(dataBuff);
             m_Logger.WriteEventLog("Com send value " + strHex);
-            // 发送数据
-            m_SerialPort.Write(dataBuff, 0, length);
-            // 释放锁
-            m_SendMutex.ReleaseMutex();
+            try
+            {
+                // 发送数据
+                m_SerialPort.Write(dataBuff, 0, length);
+            }
+            finally
+            {
+                // 释放锁
+                m_SendMutex.ReleaseMutex();
+            }
             return eRet;
         }
         /// <summary>
@@ -261,12 +279,30 @@ namespace VELNELIN.CommonLib
             // IsBusying.
             m_IsBusy = true;
             // 等待锁超时返回
-            m_SendMutex.WaitOne(200);
-            m_SerialPort.Write(strData);
-            m_SendMutex.ReleaseMutex();
-            // Set only after the write, so a reply handled before this line does not signal the
-            // event and the wait runs to its timeout.
+            if (m_SendMutex.WaitOne(200) == false)
+            {
+                m_IsBusy = false;
+                return ResStatus.IsBusying;
+            }
+            // Armed before the write, so a reply handled at once still signals the event; a
+            // signal left by a late reply to an earlier send is cleared first.
+            m_ReceiveEvent.Reset();
             m_WaitEvent = true;
+            try
+            {
+                m_SerialPort.Write(strData);
+            }
+            catch (Exception)
+            {
+                // A failed write has no reply to wait for.
+                m_WaitEvent = false;
+                m_IsBusy = false;
+                throw;
+            }
+            finally
+            {
+                m_SendMutex.ReleaseMutex();
+            }
 
             // A timeout of zero or less waits forever for a reply.
             if (timeOut <= 0)
@@ -277,7 +313,9 @@ namespace VELNELIN.CommonLib
             {
                 if (m_ReceiveEvent.WaitOne(timeOut) == false)
                 {
-                    // A timeout is only logged; OK is still returned.
+                    // A late reply no longer signals, and the caller learns of the timeout.
+                    m_WaitEvent = false;
+                    eRet = ResStatus.TimeOut;
                     m_Logger.WriteExceptionLog("SerialPort receive timeout");
                 }
             }
@@ -300,12 +338,29 @@ namespace VELNELIN.CommonLib
             }
             m_IsBusy = true;
             // 等待锁超时返回
-            m_SendMutex.WaitOne(200);
-            // 发送数据
-            m_SerialPort.Write(dataBuff, 0, length);
-            // 释放锁
-            m_SendMutex.ReleaseMutex();
+            if (m_SendMutex.WaitOne(200) == false)
+            {
+                m_IsBusy = false;
+                return ResStatus.IsBusying;
+            }
+            m_ReceiveEvent.Reset();
             m_WaitEvent = true;
+            try
+            {
+                // 发送数据
+                m_SerialPort.Write(dataBuff, 0, length);
+            }
+            catch (Exception)
+            {
+                m_WaitEvent = false;
+                m_IsBusy = false;
+                throw;
+            }
+            finally
+            {
+                // 释放锁
+                m_SendMutex.ReleaseMutex();
+            }
 
             if (timeOut <= 0)
             {
@@ -315,6 +370,8 @@ namespace VELNELIN.CommonLib
             {
                 if (m_ReceiveEvent.WaitOne(timeOut) == false)
                 {
+                    m_WaitEvent = false;
+                    eRet = ResStatus.TimeOut;
                     m_Logger.WriteExceptionLog("SerialPort receive timeout");
                 }
             }
@@ -337,12 +394,29 @@ namespace VELNELIN.CommonLib
             }
             m_IsBusy = true;
             // 等待锁超时返回
-            m_SendMutex.WaitOne(200);
-            // 发送数据
-            m_SerialPort.Write(dataBuff, 0, length);
-            // 释放锁
-            m_SendMutex.ReleaseMutex();
+            if (m_SendMutex.WaitOne(200) == false)
+            {
+                m_IsBusy = false;
+                return ResStatus.IsBusying;
+            }
+            m_ReceiveEvent.Reset();
             m_WaitEvent = true;
+            try
+            {
+                // 发送数据
+                m_SerialPort.Write(dataBuff, 0, length);
+            }
+            catch (Exception)
+            {
+                m_WaitEvent = false;
+                m_IsBusy = false;
+                throw;
+            }
+            finally
+            {
+                // 释放锁
+                m_SendMutex.ReleaseMutex();
+            }
 
             if (timeOut <= 0)
             {
@@ -352,6 +426,8 @@ namespace VELNELIN.CommonLib
             {
                 if (m_ReceiveEvent.WaitOne(timeOut) == false)
                 {
+                    m_WaitEvent = false;
+                    eRet = ResStatus.TimeOut;
                     m_Logger.WriteExceptionLog("SerialPort receive timeout");
                 }
             }

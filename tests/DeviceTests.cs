@@ -83,6 +83,87 @@ namespace VELNELIN.CommonLib.Tests
             }
         }
 
+        // The device drops the link with a reset, as a device that restarts does.
+        private static void Reset(TcpClient device)
+        {
+            device.Client.LingerState = new LingerOption(true, 0);
+            device.Close();
+            Thread.Sleep(300);
+        }
+
+        // Sends from another thread and tells whether that send ended within two seconds.
+        private bool SendsFromAnotherThread(byte[] data)
+        {
+            ResStatus result = ResStatus.Error;
+            var sender = new Thread(() => result = mClient.SendNoWait(data, data.Length)) { IsBackground = true };
+            sender.Start();
+            return sender.Join(2000) && result == ResStatus.OK;
+        }
+
+        [Fact]
+        public void AFailedSendGivesTheSendLockBack()
+        {
+            byte[] data = { 1, 2, 3 };
+
+            Assert.Equal(ResStatus.OK, mClient.Connect("127.0.0.1", Port));
+            Reset(mDevice.AcceptTcpClient());
+            Assert.Equal(ResStatus.OpFailed, mClient.SendWaitResponse(data, data.Length, 500));
+            Assert.Equal(ResStatus.OK, mClient.Connect("127.0.0.1", Port));
+            TcpClient device = mDevice.AcceptTcpClient();
+            Assert.True(SendsFromAnotherThread(data));
+
+            Reset(device);
+            Assert.Equal(ResStatus.OpFailed, mClient.SendNoWait(data, data.Length));
+            Assert.Equal(ResStatus.OK, mClient.Connect("127.0.0.1", Port));
+            using (mDevice.AcceptTcpClient())
+                Assert.True(SendsFromAnotherThread(data));
+        }
+
+        [Fact]
+        public void TheLinkIsMadeAgainAfterAForcedCloseOrAPeerClose()
+        {
+            Assert.Equal(ResStatus.OK, mClient.Connect("127.0.0.1", Port));
+            mDevice.AcceptTcpClient().Close();
+            Assert.Equal(ResStatus.OK, mClient.ForceCloseSocket());
+            Assert.False(mClient.IsConnected);
+            Assert.Equal(ResStatus.OK, mClient.Connect("127.0.0.1", Port));
+
+            // The device closes: the receive makes the link again.
+            mDevice.AcceptTcpClient().Close();
+            Assert.Equal(ResStatus.DeviceInvalid, mClient.ReceiveNetData(out _, out _, 2000));
+            Assert.True(mClient.IsConnected);
+            mDevice.AcceptTcpClient().Close();
+            Assert.Equal(ResStatus.OK, mClient.Connect("127.0.0.1", Port));
+            Assert.True(mClient.IsConnected);
+        }
+
+        [Fact]
+        public void AReplyThatCameAfterItsTimeoutIsNotTakenForTheNextOne()
+        {
+            byte[] received = null;
+            mClient.ReceiveDataEvent = (byte[] buffer, out bool finished) => { received = buffer; finished = true; return ResStatus.OK; };
+            Assert.Equal(ResStatus.OK, mClient.Connect("127.0.0.1", Port));
+            using (TcpClient device = mDevice.AcceptTcpClient())
+            {
+                NetworkStream stream = device.GetStream();
+                var answer = new Thread(() =>
+                {
+                    ReadExactly(stream, 4);
+                    Thread.Sleep(500);
+                    stream.Write(Encoding.ASCII.GetBytes("ONE!"), 0, 4);
+                    ReadExactly(stream, 4);
+                    stream.Write(Encoding.ASCII.GetBytes("TWO!"), 0, 4);
+                });
+                answer.Start();
+
+                Assert.Equal(ResStatus.ExceptionErr, mClient.SendWaitResponse(Encoding.ASCII.GetBytes("REQ1"), 4, 200));
+                Thread.Sleep(800);
+                Assert.Equal(ResStatus.OK, mClient.SendWaitResponse(Encoding.ASCII.GetBytes("REQ2"), 4, 5000));
+                answer.Join();
+            }
+            Assert.Equal("TWO!", Encoding.ASCII.GetString(received));
+        }
+
         [Fact]
         public void CloseOnlyOnceAndNothingIsSentWithoutAConnection()
         {
@@ -150,13 +231,29 @@ namespace VELNELIN.CommonLib.Tests
                 Assert.Equal(new byte[] { 7, 8, 9 }, reply);
 
                 // No reply comes: the wait ends at its timeout.
-                Assert.Equal(ResStatus.OK, control.SendSyncWait("STATUS?", 300));
+                Assert.Equal(ResStatus.TimeOut, control.SendSyncWait("STATUS?", 300));
                 Assert.Equal("STATUS?", Encoding.ASCII.GetString(ReadExactly(device.BaseStream, 7)));
                 Assert.False(control.IsBusy);
+
+                // While another sender keeps the port, a send gives up.
+                var sendLock = (Mutex)typeof(SerialPortControl).GetField("m_SendMutex", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+                var held = new ManualResetEvent(false);
+                var done = new ManualResetEvent(false);
+                var other = new Thread(() => { sendLock.WaitOne(); held.Set(); done.WaitOne(); sendLock.ReleaseMutex(); });
+                other.Start();
+                held.WaitOne();
+                Assert.Equal(ResStatus.IsBusying, control.SendNoWait("HOME"));
+                Assert.Equal(ResStatus.IsBusying, control.SendSyncWait("STATUS?", 300));
+                Assert.False(control.IsBusy);
+                done.Set();
+                other.Join();
 
                 Assert.Equal(ResStatus.OK, control.ClosePort());
                 Assert.False(control.IsOpen);
                 Assert.Equal(ResStatus.DeviceError, control.ReadReceiveData(out _, out _));
+                // A write to the closed port fails and leaves the control free.
+                Assert.ThrowsAny<InvalidOperationException>(() => control.SendSyncWait("STATUS?", 300));
+                Assert.False(control.IsBusy);
             }
         }
     }
