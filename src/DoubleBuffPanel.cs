@@ -9,9 +9,10 @@ namespace VELNELIN.CommonLib
         //默认构造函数
         public DoubleBuffPanel()
         {
-            // UserPaint with OptimizedDoubleBuffer paints into an off-screen buffer; ResizeRedraw
-            // repaints the whole panel on every resize.
-            this.SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+            // UserPaint with OptimizedDoubleBuffer paints into an off-screen buffer, and
+            // AllPaintingInWmPaint draws the background there too; ResizeRedraw repaints the whole
+            // panel on every resize.
+            this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
         }
     }
 }

@@ -176,14 +176,16 @@ namespace VELNELIN.CommonLib
                 {
                     foreach (MicDefectPoint Point in mMicDefPoints)
                     {
-                        e.Graphics.FillRectangle(new SolidBrush(Point.IsSelect ? Point.SelectColor : Point.NormalColor), new Rectangle(Point.ShowPoint.X, Point.ShowPoint.Y, Point.Width, Point.Height));
+                        using (SolidBrush brush = new SolidBrush(Point.IsSelect ? Point.SelectColor : Point.NormalColor))
+                            e.Graphics.FillRectangle(brush, new Rectangle(Point.ShowPoint.X, Point.ShowPoint.Y, Point.Width, Point.Height));
                     }
                 }
                 else
                 {
                     foreach (MicDefectPoint Point in mMicDefPoints)
                     {
-                        e.Graphics.FillRectangle(new SolidBrush(Point.NormalColor), new Rectangle(Point.ShowPoint.X, Point.ShowPoint.Y, Point.Width, Point.Height));
+                        using (SolidBrush brush = new SolidBrush(Point.NormalColor))
+                            e.Graphics.FillRectangle(brush, new Rectangle(Point.ShowPoint.X, Point.ShowPoint.Y, Point.Width, Point.Height));
                     }
                 }
             }
@@ -212,6 +214,7 @@ namespace VELNELIN.CommonLib
                             p.DashPattern = new float[] { 3, 2 };
                         }
                         DrawPanel(e.Graphics, p, Panel.ShowPoint, Panel.ShowSize);
+                        p.Dispose();
                     }
                 }
                 else
@@ -223,6 +226,7 @@ namespace VELNELIN.CommonLib
                         p.DashStyle = System.Drawing.Drawing2D.DashStyle.Custom;
                         p.DashPattern = new float[] { 3, 2 };
                         DrawPanel(e.Graphics, p, Panel.ShowPoint, Panel.ShowSize);
+                        p.Dispose();
                     }
                 }
             }
@@ -244,6 +248,7 @@ namespace VELNELIN.CommonLib
             mMapSize.Height = Height;
             // mShowSize starts at the unscaled size and is overwritten by FitMapWind.
             mShowSize = mMapSize;
+            if (mBuffBMP != null) mBuffBMP.Dispose();
             mBuffBMP = new Bitmap(Width, Height);
             // Each call replaces the drawing panel. Disposing the old one removes it from
             // panel_ShowPointMap together with its handlers.
@@ -338,6 +343,9 @@ namespace VELNELIN.CommonLib
             // are appended to the list created in Load, so Load must have run.
             if (DefectPointList != null && DefectPointList.Count > 0)
             {
+                // The point selected so far is cleared, since the selection moves below.
+                if (mSelectedMicPointIndex < mMicDefPoints.Count)
+                    mMicDefPoints[mSelectedMicPointIndex].IsSelect = false;
                 foreach (MicDefectPoint Point in DefectPointList)
                 {
                     mMicDefPoints.Add(Point);

@@ -328,6 +328,11 @@ namespace VELNELIN.CommonLib.Tests
             Assert.False(mDefect1.IsSelect);
             Assert.Empty(panels);
 
+            // Another batch moves the selection back to the first point.
+            Assert.True(mMap.AddDefectPointList(new List<MicDefectPoint> { new MicDefectPoint { DefectID = 3 } }));
+            Assert.True(mDefect1.IsSelect);
+            Assert.False(mDefect2.IsSelect);
+
             // Inside panel 2, away from every defect.
             ClickMap(mPanel2.ShowPoint + new Size(10, 10));
             Assert.Equal(new[] { 2 }, panels);
