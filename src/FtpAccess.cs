@@ -529,7 +529,7 @@ namespace VELNELIN.CommonLib
                 if (DirDetails.Length > 0)
                 {
                     DirDetails = DirDetails.Remove(DirDetails.LastIndexOf(","), 1);
-                    FileDetails = DirDetails.ToString().Split(',');
+                    FileDetails = DirDetails.Split(',');
                 }
                 else
                     FileDetails = new string[0];

@@ -102,7 +102,7 @@ namespace VELNELIN.CommonLib
                 {
                     m_SerialPort = new SerialPort(com);
                     m_SerialPort.BaudRate = baudRate;
-                    m_SerialPort.DataBits = (int)8;
+                    m_SerialPort.DataBits = 8;
                     m_SerialPort.StopBits = StopBits.One;
                     // Any parity text other than "Odd" or "Even" opens the port with no parity,
                     // yet the text is still stored as given.

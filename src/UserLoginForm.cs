@@ -169,7 +169,7 @@ namespace VELNELIN.CommonLib
                     temp = new byte[temp1.Length ];
                     for (int i = 0; i < temp1.Length; i++)
                     {
-                        temp[i] = (byte)temp1[i];
+                        temp[i] = temp1[i];
                     }
                     if (mLoginManager.CheckPassword(mCurrent, temp) != ResStatus.OK)
                     {
@@ -222,7 +222,7 @@ namespace VELNELIN.CommonLib
                     for (int i = 0; i < temp1.Length; i++)
                     {
                         temp[i * 2] = (byte)i;
-                        temp[i * 2 + 1] = (byte)temp1[i];
+                        temp[i * 2 + 1] = temp1[i];
                     }
                     if (mLoginManager.CheckPassword(mCurrent, temp) != ResStatus.OK)
                     {

@@ -520,12 +520,12 @@ namespace VELNELIN.CommonLib
                 return false;
             }
             int i;
-            int Temp = (int)Source[0];
+            int Temp = Source[0];
 
             for (i = 1; i < Source.Length; i++)
             {
                 if (Temp < Source[i])
-                    Temp = (int)Source[i];
+                    Temp = Source[i];
             }
             Destiny = Temp;
             return true;
@@ -544,12 +544,12 @@ namespace VELNELIN.CommonLib
                 return false;
             }
             int i;
-            byte Temp = (byte)Source[0];
+            byte Temp = Source[0];
 
             for (i = 1; i < Source.Length; i++)
             {
                 if (Temp < Source[i])
-                    Temp = (byte)Source[i];
+                    Temp = Source[i];
             }
             Destiny = Temp;
             return true;
@@ -568,12 +568,12 @@ namespace VELNELIN.CommonLib
                 return false;
             }
             int i;
-            long Temp = (long)Source[0];
+            long Temp = Source[0];
 
             for (i = 1; i < Source.Length; i++)
             {
                 if (Temp < Source[i])
-                    Temp = (long)Source[i];
+                    Temp = Source[i];
             }
             Destiny = Temp;
             return true;
@@ -592,12 +592,12 @@ namespace VELNELIN.CommonLib
                 return false;
             }
             int i;
-            double Temp = (double)Source[0];
+            double Temp = Source[0];
 
             for (i = 1; i < Source.Length; i++)
             {
                 if (Temp < Source[i])
-                    Temp = (double)Source[i];
+                    Temp = Source[i];
             }
             Destiny = Temp;
             return true;
@@ -616,12 +616,12 @@ namespace VELNELIN.CommonLib
                 return false;
             }
             int i;
-            int Temp = (int)Source[0];
+            int Temp = Source[0];
 
             for (i = 1; i < Source.Length; i++)
             {
                 if (Temp > Source[i])
-                    Temp = (int)Source[i];
+                    Temp = Source[i];
             }
             Destiny = Temp;
             return true;
@@ -640,12 +640,12 @@ namespace VELNELIN.CommonLib
                 return false;
             }
             int i;
-            byte Temp = (byte)Source[0];
+            byte Temp = Source[0];
 
             for (i = 1; i < Source.Length; i++)
             {
                 if (Temp > Source[i])
-                    Temp = (byte)Source[i];
+                    Temp = Source[i];
             }
             Destiny = Temp;
             return true;
@@ -664,12 +664,12 @@ namespace VELNELIN.CommonLib
                 return false;
             }
             int i;
-            long Temp = (long)Source[0];
+            long Temp = Source[0];
 
             for (i = 1; i < Source.Length; i++)
             {
                 if (Temp > Source[i])
-                    Temp = (long)Source[i];
+                    Temp = Source[i];
             }
             Destiny = Temp;
             return true;
@@ -688,12 +688,12 @@ namespace VELNELIN.CommonLib
                 return false;
             }
             int i;
-            double Temp = (double)Source[0];
+            double Temp = Source[0];
 
             for (i = 1; i < Source.Length; i++)
             {
                 if (Temp > Source[i])
-                    Temp = (double)Source[i];
+                    Temp = Source[i];
             }
             Destiny = Temp;
             return true;
