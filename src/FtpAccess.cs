@@ -459,7 +459,6 @@ namespace VELNELIN.CommonLib
                 }
 
                 Stream stream = ftpWebResponse.GetResponseStream();
-                long DownloadFileSize = ftpWebResponse.ContentLength;
                
                 int BufferLength = 2048;
                 byte[] buffer = new byte[BufferLength];

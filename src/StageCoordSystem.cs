@@ -110,9 +110,7 @@ namespace VELNELIN.CommonLib
                 // Center is TopLeft less half of each length; e.g. length 200, start 10, stage 3
                 // gives 10 + 3 - 100 = -87.
                 case OriginalPoint.Center:
-                    // OrgYLen is computed but not used in the X conversion.
                     double OrgXLen = this.mXLength / 2;
-                    double OrgYLen = this.mYLength / 2;
                     if (mXPosDir) cusX = mStartX + StageX - OrgXLen;
                     else cusX = mStartX - OrgXLen - StageX;
                     break;
@@ -154,7 +152,6 @@ namespace VELNELIN.CommonLib
                     else cusY = mStartY + StageY;
                     break;
                 case OriginalPoint.Center:
-                    double OrgXLen = this.mXLength / 2;
                     double OrgYLen = this.mYLength / 2;
                     // Center with a positive direction; e.g. length 100, start 20, stage 5 gives
                     // 20 + 5 - 50 = -25.
@@ -196,7 +193,6 @@ namespace VELNELIN.CommonLib
                     break;
                 case OriginalPoint.Center:
                     double OrgXLen = this.mXLength / 2;
-                    double OrgYLen = this.mYLength / 2;
                     // Positive-direction Center undoes GetCustomX: custom -87 with length 200 and
                     // start 10 gives 3.
                     if (mXPosDir) retX = CustomX + OrgXLen - mStartX;
@@ -235,7 +231,6 @@ namespace VELNELIN.CommonLib
                     else retY = CustomY - mStartY;
                     break;
                 case OriginalPoint.Center:
-                    double OrgXLen = this.mXLength / 2;
                     double OrgYLen = this.mYLength / 2;
                     // Positive-direction Center undoes GetCustomY: custom -25 with length 100 and
                     // start 20 gives 5.

@@ -162,16 +162,9 @@ namespace VELNELIN.CommonLib
                 else if (textBox_Password.Text != "" && textBox_Password.Text.Length >= 6)
                 {
                     // The length rule counts characters, not bytes. Encoding.Default is the
-                    // machine's ANSI code page, so "abc123" becomes 6 bytes, copied one-for-one
-                    // into temp.
-                    byte[] temp;
+                    // machine's ANSI code page, so "abc123" becomes 6 bytes.
                     byte[] temp1 = Encoding.Default.GetBytes(textBox_Password.Text);
-                    temp = new byte[temp1.Length ];
-                    for (int i = 0; i < temp1.Length; i++)
-                    {
-                        temp[i] = temp1[i];
-                    }
-                    if (mLoginManager.CheckPassword(mCurrent, temp) != ResStatus.OK)
+                    if (mLoginManager.CheckPassword(mCurrent, temp1) != ResStatus.OK)
                     {
                         MessageBox.Show("Password is not correctly");
                     }

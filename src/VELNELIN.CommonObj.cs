@@ -709,10 +709,7 @@ namespace VELNELIN.CommonLib
         public void CRCCal(byte[] Buff, int Num, out byte CrcH, out byte CrcL)
         {
             int Crc;
-            byte tmpcrch = 0, tmpcrcl = 0;
             int i = 0;
-            byte[] tmpseg;
-            tmpseg = new byte[255];
 
 
             Crc = 0xFFFF;
@@ -720,10 +717,8 @@ namespace VELNELIN.CommonLib
             {
                 Crc = CrcCal(Buff[i], 0xA001, Crc);
             }
-            tmpcrcl = System.Convert.ToByte((Crc / 256));
-            tmpcrch = System.Convert.ToByte((Crc % 256));
-            CrcH = tmpcrch;
-            CrcL = tmpcrcl;
+            CrcL = System.Convert.ToByte((Crc / 256));
+            CrcH = System.Convert.ToByte((Crc % 256));
         }
 
         /// <summary>
