@@ -62,43 +62,43 @@ namespace VELNELIN.CommonLib
                 }
                 else
                 {
-                    List<SingleDay> List1,List3;
+                    List<SingleDay> ThisYearDays,YearBeforeDays;
 
                     int StartIndex = 0;
-                    DayCopy(StartIndex, CurrIndex, AllDayList, out List1);
-                    SetYear(Year, List1);
+                    DayCopy(StartIndex, CurrIndex, AllDayList, out ThisYearDays);
+                    SetYear(Year, ThisYearDays);
 
-                    int RemainDayCnt = DayCnt - List1.Count;
+                    int RemainDayCnt = DayCnt - ThisYearDays.Count;
                     Year--;
-                    List<SingleDay> AllDayList1;
-                    GetYear(Year, out AllDayList1);
+                    List<SingleDay> PastYearList;
+                    GetYear(Year, out PastYearList);
 
-                    if (RemainDayCnt > AllDayList1.Count)
+                    if (RemainDayCnt > PastYearList.Count)
                     {
                         StartIndex = 0;
-                        List<SingleDay> List5;
-                        DayCopy(StartIndex, AllDayList1.Count-1, AllDayList1, out List5);
-                        SetYear(Year, List5);
-                        RemainDayCnt = RemainDayCnt - AllDayList1.Count;
+                        List<SingleDay> LastYearDays;
+                        DayCopy(StartIndex, PastYearList.Count-1, PastYearList, out LastYearDays);
+                        SetYear(Year, LastYearDays);
+                        RemainDayCnt = RemainDayCnt - PastYearList.Count;
                         Year--;
 
-                        GetYear(Year, out AllDayList1);
-                        StartIndex = AllDayList1.Count - RemainDayCnt;
-                        DayCopy(StartIndex, AllDayList1.Count-1, AllDayList1, out List3);
-                        SetYear(Year, List3);
+                        GetYear(Year, out PastYearList);
+                        StartIndex = PastYearList.Count - RemainDayCnt;
+                        DayCopy(StartIndex, PastYearList.Count-1, PastYearList, out YearBeforeDays);
+                        SetYear(Year, YearBeforeDays);
 
-                        List<SingleDay> List3_1 = List1.Concat(List5).ToList();
+                        List<SingleDay> TwoYearDays = ThisYearDays.Concat(LastYearDays).ToList();
 
-                        DayList = List3_1.Concat(List3).ToList();
+                        DayList = TwoYearDays.Concat(YearBeforeDays).ToList();
                     }
                     else
                     {
-                        StartIndex = AllDayList1.Count - RemainDayCnt;
-                        List<SingleDay>List4;
-                        DayCopy(StartIndex, AllDayList1.Count - 1, AllDayList1, out List4);
-                        SetYear(Year, List4);
+                        StartIndex = PastYearList.Count - RemainDayCnt;
+                        List<SingleDay>LastYearDays;
+                        DayCopy(StartIndex, PastYearList.Count - 1, PastYearList, out LastYearDays);
+                        SetYear(Year, LastYearDays);
 
-                        DayList = List1.Concat(List4).ToList();
+                        DayList = ThisYearDays.Concat(LastYearDays).ToList();
 
                     }
                     return ResStatus.OK;

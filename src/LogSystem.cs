@@ -111,14 +111,14 @@ namespace VELNELIN.CommonLib
             if (Directory.Exists(directory))
             {
                 // replace the directory setting 
-                var Rely = LogManager.GetRepository();
-                var d = Rely.GetAppenders();
+                var repository = LogManager.GetRepository();
+                var appenders = repository.GetAppenders();
                 // First throws if no appender with this name is configured, and the cast yields
                 // null if it is not a RollingFileAppender.
-                var ta = d.First(p => p.Name == "ShowSqlAppender") as RollingFileAppender;
-                ta.File = directory;
+                var appender = appenders.First(p => p.Name == "ShowSqlAppender") as RollingFileAppender;
+                appender.File = directory;
                 // log4net applies the new file path only after ActivateOptions.
-                ta.ActivateOptions();
+                appender.ActivateOptions();
             }
         }
 
@@ -156,8 +156,8 @@ namespace VELNELIN.CommonLib
                 {
                     m_InfoQueue.Dequeue();
                 }
-                string strDebugLog = DateTime.Now.ToString("HH-mm-ss:fff ") + strLog;
-                m_InfoQueue.Enqueue(strDebugLog);
+                string strInfoLog = DateTime.Now.ToString("HH-mm-ss:fff ") + strLog;
+                m_InfoQueue.Enqueue(strInfoLog);
             }
             // The general message event is raised for every level through AddTotalMessage, in
             // addition to the level-specific event.

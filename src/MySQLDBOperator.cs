@@ -885,9 +885,9 @@ namespace VELNELIN.CommonLib
                 sqlda.SelectCommand = sqlCommand;
                 MySqlCommandBuilder BuilderInstance = new MySqlCommandBuilder(sqlda);
                 // Rows that are unchanged are excluded, so only pending edits reach the database.
-                DataRow[] Ros = dataTable.Select("", "", DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent);
+                DataRow[] Rows = dataTable.Select("", "", DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent);
 
-                sqlda.Update(Ros);
+                sqlda.Update(Rows);
                 dataTable.AcceptChanges();
                 if (!inTransaction)
                 {
@@ -953,10 +953,10 @@ namespace VELNELIN.CommonLib
                 sqlCommand.CommandText = fixedSql;
                 sqlda.SelectCommand = sqlCommand;
                 MySqlCommandBuilder BuilderInstance = new MySqlCommandBuilder(sqlda);
-                DataRow[] Ros = dataTable.Select(selectFilter, "", DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent);
+                DataRow[] Rows = dataTable.Select(selectFilter, "", DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent);
 
-                sqlda.Update(Ros);
-                foreach (DataRow row in Ros)
+                sqlda.Update(Rows);
+                foreach (DataRow row in Rows)
                     row.AcceptChanges();
                 if (!inTransaction)
                 {

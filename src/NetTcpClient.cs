@@ -232,8 +232,8 @@ namespace VELNELIN.CommonLib
         public ResStatus SendWaitResponse(byte[] buffer, int length, int timeOut = 0)
         {
             ResStatus eRet = ResStatus.OK;
-            int length2 = 0;
-            int length3 = 0;
+            int sentLength = 0;
+            int sentOffset = 0;
             if (m_IsConnect == false)
             {
                 eRet = ResStatus.DeviceInvalid;
@@ -251,15 +251,15 @@ namespace VELNELIN.CommonLib
                 // 以1024个字节为单位递循环发送消息
                 while (length > m_BuffLen)
                 {
-                    length2 = m_ClientSocket.Send(buffer, length3, m_BuffLen, SocketFlags.None);
-                    if (length2 == m_BuffLen)
+                    sentLength = m_ClientSocket.Send(buffer, sentOffset, m_BuffLen, SocketFlags.None);
+                    if (sentLength == m_BuffLen)
                     {
-                        length3 += m_BuffLen;
+                        sentOffset += m_BuffLen;
                         length -= m_BuffLen;
                     }
                 }
                 // 发送剩余的消息
-                length2 = m_ClientSocket.Send(buffer, length3, length, SocketFlags.None);
+                sentLength = m_ClientSocket.Send(buffer, sentOffset, length, SocketFlags.None);
                 // 发送延迟
                 if (m_DelayTime > 0)
                 {
@@ -305,8 +305,8 @@ namespace VELNELIN.CommonLib
         public ResStatus SendNoWait(byte[] buffer, int length)
         {
             ResStatus eRet = ResStatus.OK;
-            int length2 = 0;
-            int length3 = 0;
+            int sentLength = 0;
+            int sentOffset = 0;
             if (m_IsConnect == false)
             {
                 eRet = ResStatus.DeviceInvalid;
@@ -320,23 +320,23 @@ namespace VELNELIN.CommonLib
                 // 以1024个字节为单位递循环发送消息
                 while (length > m_BuffLen)
                 {
-                    length2 = m_ClientSocket.Send(buffer, length3, m_BuffLen, SocketFlags.None);
+                    sentLength = m_ClientSocket.Send(buffer, sentOffset, m_BuffLen, SocketFlags.None);
                     // A short chunk sets OpFailed but keeps looping over the same chunk until a
                     // full send succeeds.
-                    if (length2 != m_BuffLen)
+                    if (sentLength != m_BuffLen)
                     {
                         // 发送失败
                         eRet = ResStatus.OpFailed;
                     }
                     else
                     {
-                        length3 += m_BuffLen;
+                        sentOffset += m_BuffLen;
                         length -= m_BuffLen;
                     }
                 }
                 // 发送剩余的消息
-                length2 = m_ClientSocket.Send(buffer, length3, length, SocketFlags.None);
-                if (length2 != length)
+                sentLength = m_ClientSocket.Send(buffer, sentOffset, length, SocketFlags.None);
+                if (sentLength != length)
                 {
                     // 发送失败
                     eRet = ResStatus.OpFailed;

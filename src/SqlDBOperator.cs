@@ -784,8 +784,8 @@ namespace VELNELIN.CommonLib
                 cmd.CommandText = str;
                 adpt.SelectCommand = cmd;
                 SqlCommandBuilder cmdbldr = new SqlCommandBuilder(adpt);
-                DataRow[] aa = dataTable.Select("", "", DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent);
-                adpt.Update(aa);
+                DataRow[] Rows = dataTable.Select("", "", DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent);
+                adpt.Update(Rows);
 
 
                 // 确保数据集已经被更新
@@ -862,9 +862,9 @@ namespace VELNELIN.CommonLib
                 cmd.CommandText = str;
                 adpt.SelectCommand = cmd;
                 SqlCommandBuilder cmdbldr = new SqlCommandBuilder(adpt);
-                DataRow[] aa = dataTable.Select(selectFilter, "", DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent);
-                adpt.Update(aa);
-                foreach (DataRow row in aa)
+                DataRow[] Rows = dataTable.Select(selectFilter, "", DataViewRowState.Added | DataViewRowState.Deleted | DataViewRowState.ModifiedCurrent);
+                adpt.Update(Rows);
+                foreach (DataRow row in Rows)
                     row.AcceptChanges();
                 //假如不使用事务,此处提交事务没有参考意义
                 if (!inTransaction)

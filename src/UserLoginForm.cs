@@ -163,8 +163,8 @@ namespace VELNELIN.CommonLib
                 {
                     // The length rule counts characters, not bytes. Encoding.Default is the
                     // machine's ANSI code page, so "abc123" becomes 6 bytes.
-                    byte[] temp1 = Encoding.Default.GetBytes(textBox_Password.Text);
-                    if (mLoginManager.CheckPassword(mCurrent, temp1) != ResStatus.OK)
+                    byte[] password = Encoding.Default.GetBytes(textBox_Password.Text);
+                    if (mLoginManager.CheckPassword(mCurrent, password) != ResStatus.OK)
                     {
                         MessageBox.Show("Password is not correctly");
                     }
@@ -207,17 +207,17 @@ namespace VELNELIN.CommonLib
             {
                 if (textBox_Password.Text != "" && textBox_Password.Text.Length >= 6)
                 {
-                    byte[] temp;
-                    byte[] temp1 = Encoding.Default.GetBytes(textBox_Password.Text);
+                    byte[] indexedPassword;
+                    byte[] password = Encoding.Default.GetBytes(textBox_Password.Text);
                     // The buffer is twice the length, with each byte preceded by its index. For
                     // example, "abcdef" becomes 12 bytes: 0,'a',1,'b',…,5,'f'.
-                    temp = new byte[temp1.Length * 2];
-                    for (int i = 0; i < temp1.Length; i++)
+                    indexedPassword = new byte[password.Length * 2];
+                    for (int i = 0; i < password.Length; i++)
                     {
-                        temp[i * 2] = (byte)i;
-                        temp[i * 2 + 1] = temp1[i];
+                        indexedPassword[i * 2] = (byte)i;
+                        indexedPassword[i * 2 + 1] = password[i];
                     }
-                    if (mLoginManager.CheckPassword(mCurrent, temp) != ResStatus.OK)
+                    if (mLoginManager.CheckPassword(mCurrent, indexedPassword) != ResStatus.OK)
                     {
                         return;
                     }
@@ -326,8 +326,8 @@ namespace VELNELIN.CommonLib
                 {
                     if (textBox_Password.Text != "" && textBox_Password.Text.Length >= 6)
                     {
-                        byte[] temp1 = Encoding.Default.GetBytes(textBox_Password.Text);
-                        if (mLoginManager.CheckPassword(mCurrent, temp1) != ResStatus.OK)
+                        byte[] password = Encoding.Default.GetBytes(textBox_Password.Text);
+                        if (mLoginManager.CheckPassword(mCurrent, password) != ResStatus.OK)
                         {
                             MessageBox.Show("Password is not correctly");
                         }
