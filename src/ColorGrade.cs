@@ -75,8 +75,8 @@ namespace VELNELIN.CommonLib
         {
             if (Level < 2)
                 Level = 2;
-            if (Level > 21)
-                Level = 21;
+            if (Level > mMaxLevel)
+                Level = mMaxLevel;
 
             mSetMaxLevel = Level;
             int Delta = (int)(mMaxLevel /(double)(Level-1));
